@@ -1,0 +1,13 @@
+namespace SolbeRix.Helper
+{
+    /// <summary>
+    /// Kind of column layout: switchable, default horizontal or default vertical.
+    /// </summary>
+    public enum ColumnType
+    {
+        None,
+        切换列,
+        默认横向列,
+        默认纵向列
+    }
+}
