@@ -31,13 +31,16 @@ namespace SolbeRix.ResumeAnalyze.Extender
             {
                 beresolver.Office = titleProcesser.GetOffice();
                 beresolver.Name = titleProcesser.GetName();
-                // A name parsed from the resume body wins over the one from the subject; the
-                // position is always taken from the subject, even when it is "".
+                // A name parsed from the resume body wins over the one from the subject; a
+                // position from the subject wins over the body's.
                 if (res["姓名"] == null || String.IsNullOrEmpty(res["姓名"].Val))
                 {
                     res["姓名"] = new ResumeAtt(new string[] { "姓名", beresolver.Name });
                 }
-                res["投递职位"] = new ResumeAtt(new string[] { "投递职位", beresolver.Office });
+                if (!String.IsNullOrEmpty(beresolver.Office))
+                {
+                    res["投递职位"] = new ResumeAtt(new string[] { "投递职位", beresolver.Office });
+                }
             }
         }
 

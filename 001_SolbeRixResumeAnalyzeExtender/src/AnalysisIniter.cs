@@ -55,8 +55,25 @@ namespace SolbeRix.ResumeAnalyze.Extender
             }
         }
 
+        /// <summary>
+        /// Keys are the first characters of the marks in the template XML files; each entry is
+        /// { mark, template name }.
+        /// </summary>
         public static void LoadResumeTemplateCheckDictByXml()
         {
+            ResumeTemplateCheckDict.Clear();
+            foreach (IResumeTemplate template in ResumeAnalysePool.ResumeTemplateDict.Values)
+            {
+                foreach (string mark in template.Marks)
+                {
+                    string first = mark.Substring(0, 1);
+                    if (!ResumeTemplateCheckDict.ContainsKey(first))
+                    {
+                        ResumeTemplateCheckDict[first] = new List<string[]>();
+                    }
+                    ResumeTemplateCheckDict[first].Add(new string[] { mark, template.Name });
+                }
+            }
         }
 
         /// <summary>

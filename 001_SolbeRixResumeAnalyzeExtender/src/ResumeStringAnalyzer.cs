@@ -5,8 +5,7 @@ using SolbeRix.ResumeAnalyzes;
 namespace SolbeRix.ResumeAnalyze.Extender
 {
     /// <summary>
-    /// Picks a template by scanning the content for keys from ResumeTemplateCheckDict. Template is
-    /// kept between calls, so a reused instance returns the first template it found.
+    /// Picks a template by scanning the content for keys from ResumeTemplateCheckDict.
     /// </summary>
     public class ResumeStringAnalyzer
     {
@@ -17,6 +16,7 @@ namespace SolbeRix.ResumeAnalyze.Extender
         {
             IStringIterate iter = new StringIterate(content);
             int index = 0;
+            Template = null;
             while (iter.HashNext())
             {
                 string item = iter.CurrentItem();

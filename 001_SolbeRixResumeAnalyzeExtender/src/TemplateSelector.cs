@@ -32,7 +32,7 @@ namespace SolbeRix.ResumeAnalyze.Extender
                 {
                     return null;
                 }
-                string tail = temp[1].Trim().ToLower();
+                string tail = temp[1].Trim().TrimEnd(';', '>').ToLower();
 
                 if (DomainTemplateDictionary.ContainsKey(tail))
                 {

@@ -9,7 +9,13 @@ namespace SolbeRix.Helper
         None,
         简历管理,
         日程安排,
-        统计视图
+        统计视图,
+
+        // Names the callers use; each equals the member it means.
+        Grid = 简历管理,
+        简历视图 = 简历管理,
+        VIEW = 简历管理,
+        View = 日程安排
     }
     #endregion
 
@@ -22,7 +28,15 @@ namespace SolbeRix.Helper
         None,
         修改,
         新增,
-        删除
+        删除,
+
+        // Names the callers use; each equals the member it means.
+        New = 新增,
+        Edit = 修改,
+        EDIT = 修改,
+        Update = 修改,
+        Delete = 删除,
+        CreateWithDefaultValue = 4
     }
     #endregion
 
@@ -34,7 +48,12 @@ namespace SolbeRix.Helper
     {
         None,
         转移至,
-        导入到
+        导入到,
+
+        // Names the callers use; each equals the member it means.
+        Transfer = 转移至,
+        简历转移 = 转移至,
+        Import = 导入到
     }
     #endregion
 
@@ -48,7 +67,18 @@ namespace SolbeRix.Helper
         简历列表,
         页签管理,
         职位管理,
-        简历列表筛选
+        简历列表筛选,
+
+        // Names the callers use (the résumé list and job tree send, the main window's
+        // ShowPopupMenuBy reads); each equals the member it means.
+        简历列表右键 = 简历列表,
+        Resume = 简历列表,
+        页签头右键 = 页签管理,
+        Tab = 页签管理,
+        职位列表右键 = 职位管理,
+        职位分类 = 职位管理,
+        列头右键 = 5,
+        GridColumn = 列头右键
     }
     #endregion
 
@@ -65,7 +95,12 @@ namespace SolbeRix.Helper
         未归档, 
         分类, 
         职位文件夹,
-        已删除简历
+        已删除简历,
+
+        /// <summary>
+        /// The name the résumé list uses for the deleted-résumé bin.
+        /// </summary>
+        DeleteItemsFolder = 已删除简历
     }
     #endregion
 
@@ -88,7 +123,13 @@ namespace SolbeRix.Helper
     {
         None,
         MainMenu,
-        MainTool
+        MainTool,
+
+        // Further sources the callers name; only 简历打包箱 hands the selected résumés to the mail form.
+        简历打包箱 = 3,
+        Manual = 4,
+        NotifyEmail = 5,
+        CommunicationList = 6
     }
     public enum MesType { 
     /// <summary>
@@ -113,7 +154,14 @@ namespace SolbeRix.Helper
     { 
         None,
         简历标签,
-        阶段标签
+        阶段标签,
+
+        // Names the callers use (the résumé list asks for Mini and Normal images, CommUtil.GetImages
+        // reads Resume and Phase); each equals the member it means.
+        Resume = 简历标签,
+        Mini = 简历标签,
+        Phase = 阶段标签,
+        Normal = 阶段标签
     }
 
     /// <summary>
@@ -123,7 +171,12 @@ namespace SolbeRix.Helper
     {
         None,
         短信,
-        邮件
+        邮件,
+
+        /// <summary>
+        /// The name the SMS form uses for its records (NotifyType 1 is shown as 短信).
+        /// </summary>
+        MessageRecord = 短信
     }
     #endregion
 
@@ -137,7 +190,13 @@ namespace SolbeRix.Helper
         Pdf,
         Xls,
         Html,
-        Text
+        Text,
+
+        // Names the callers use; each equals the member it means.
+        Excel = Xls,
+        PDF = Pdf,
+        HTML = Html,
+        Image = 5
     }
     #endregion
 
@@ -152,7 +211,16 @@ namespace SolbeRix.Helper
         ResumeUnSelection,
         InterViewSelection,
         InterViewUnSelection,
-        StatisticsView
+        StatisticsView,
+
+        // Names the callers use; each equals the member it means.
+        无 = None,
+        单选 = ResumeSelection,
+        LeftButton = ResumeSelection,
+        Default = ResumeUnSelection,
+        选择了文件夹 = ResumeUnSelection,
+        切换视图 = ResumeUnSelection,
+        Mail = InterViewUnSelection
     }
     #endregion
 
@@ -162,7 +230,12 @@ namespace SolbeRix.Helper
         None,
         提示,
         选择,
-        文件打开
+        文件打开,
+
+        /// <summary>
+        /// The name FrmExportData uses when it asks whether to open the file written.
+        /// </summary>
+        询问信息 = 文件打开
     }
     #endregion
 
@@ -177,7 +250,15 @@ namespace SolbeRix.Helper
         SMTP,
         IMAP,
         POP3Server,
-        SMTPServer    
+        SMTPServer,
+
+        // Names the account forms test; each equals the member LumisoftHelper.TestCallback sets
+        // from the test method's name (TestPOP3, TestSMTP, TestPOP3Server, TestSMTPServer).
+        POP3Test = POP3,
+        SMTPTest = SMTP,
+        Server = POP3Server,
+        SMTPWizard = SMTPServer,
+        Account = 6
     }
     #endregion
 }

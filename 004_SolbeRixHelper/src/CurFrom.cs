@@ -8,5 +8,10 @@ namespace SolbeRix.Helper
         None,
         下拉菜单项OR快捷键,
         控件启动,
+
+        /// <summary>
+        /// The name the main window uses for a new appointment from its menu.
+        /// </summary>
+        InnerNew = 下拉菜单项OR快捷键
     }
 }

@@ -15,6 +15,11 @@ namespace SolbeRix.Helper
         None,
         Email,
         File,
-        Folder
+        Folder,
+
+        // Names the callers use (FormProcess); each equals the member it means.
+        MailChoose = Email,
+        LocalChoose = File,
+        OutLookChoose = 4
     }
 }

@@ -8,19 +8,9 @@ using LumiSoft.Net.MIME;
 using LumiSoft.Net.POP3.Client;
 using LumiSoft.Net.SMTP;
 using LumiSoft.Net.SMTP.Client;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Extention;
 using SolbeRix.Library.Entity;
-using SolbeRix.Library.BusinessLogiclayer;
-using SolbeRix.Library.IBusiness;
 using SolbeRix.Library.SerializeHelper;
-using SolbeRix.Library.BusinessLogiclayer.CustomData;
-using SolbeRix.Library.BusinessLogiclayer.AutoMail;
-using Melsatix.Utility;
-using SolbeRix.Contract;
-using SolbeRix.ResumeAnalyze.Implementation;
 using SolbeRix.ResumeAnalyze.Extender;
-using SolbeRix.ResumeAnalyze.Entity;
 
 namespace SolbeRix.Helper {
     /// <summary>

@@ -74,5 +74,25 @@ namespace SolbeRix.Helper
         导出简历,
         关闭软件,
 
+        // Names the callers use; each equals the operation it records, so no value above shifts.
+        Startup = 打开软件,
+        ExitSystem = 关闭软件,
+        SendSMS = 新建短信,
+        SwitchView = 三列视图,
+        MailSet = 邮箱帐户设置,
+        SMSSet = 短信帐户设置,
+        MailSet2 = 邮箱模板,
+        SMSSet2 = 短信模板,
+        CancellionUser = 注销,
+        MailInterview = 面试记录,
+        MailInterviewArrange = 日程管理,
+        MailCreateArrange = 新建日程,
+        发送通知 = 发送邮件通知,
+        发送短信 = 发送短信通知,
+        投递简历 = 转发简历,
+        面试安排 = 安排面试,
+        发送邮件面试安排 = 发送面试安排,
+        导出简历收件箱 = 导出数据,
+        节点删除 = 删除职位文件夹
     }
 }

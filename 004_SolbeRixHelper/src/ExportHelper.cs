@@ -146,8 +146,16 @@ namespace SolbeRix.Helper
 
                 //只导出原始邮件
 
-                string sourcepath = string.Format(@"{0}db\original_message\{1}({2}).html", AppDomain.CurrentDomain.BaseDirectory, entity.Name, entity.ResumeId);
-                string destpath = string.Format(@"{0}\{1}({2}).html", DestFolder, entity.Name, entity.ResumeId);
+                // The files were saved under the cleaned name (ResumeEntityHelper.GetSafeFileName),
+                // so they are looked up under it.
+                string name = ResumeEntityHelper.GetSafeFileName(entity.Name);
+                string sourcepath = string.Format(@"{0}db\original_message\{1}({2}).html", AppDomain.CurrentDomain.BaseDirectory, name, entity.ResumeId);
+                string destpath = string.Format(@"{0}\{1}({2}).html", DestFolder, name, entity.ResumeId);
+                string source = string.Format(@"{0}db\original_message\{1}({2})\", AppDomain.CurrentDomain.BaseDirectory, name, entity.ResumeId);
+
+                // A résumé with neither its page nor its folder is not counted as exported.
+                if (!File.Exists(sourcepath) && !Directory.Exists(source))
+                    return null;
                 if (File.Exists(sourcepath))
                 {
                     ExportInfo.SourcePath = sourcepath;
@@ -164,14 +172,13 @@ namespace SolbeRix.Helper
                 }
 
                 //导出附件
-                string source = string.Format(@"{0}db\original_message\{1}({2})\", AppDomain.CurrentDomain.BaseDirectory, entity.Name, entity.ResumeId);
                 string dest = string.Format(@"{0}", DestFolder);
                 if (Directory.Exists(source))
                 {
                     ExportInfo.SourcePath = source;
                     string dirname = Path.Combine(
                         dest,
-                        string.Format(@"{0}({1})", entity.Name, entity.ResumeId));
+                        string.Format(@"{0}({1})", name, entity.ResumeId));
                     if (Directory.Exists(dirname))
                     {
                         ExportInfo.DestPath = dirname;
@@ -181,7 +188,8 @@ namespace SolbeRix.Helper
                     }
                     else
                         CopyDirectory(source, dirname);
-                    ExportInfo.FolderName = source.Substring(source.LastIndexOf("\\") + 1);
+                    // source ends with a separator, so the folder's name is taken from dirname.
+                    ExportInfo.FolderName = Path.GetFileName(dirname);
 
                 }
 

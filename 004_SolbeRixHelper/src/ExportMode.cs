@@ -10,6 +10,13 @@ namespace SolbeRix.Helper
         /// </summary>
         None,
         ExportResume,
-        ExportInterview
+        ExportInterview,
+
+        // Names the callers use; each equals the member it means.
+        导出简历 = ExportResume,
+        简历 = ExportResume,
+        导出面试安排 = ExportInterview,
+        面试记录 = ExportInterview,
+        Interview = ExportInterview
     }
 }

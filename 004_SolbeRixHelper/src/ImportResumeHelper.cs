@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SolbeRix.ImportFiles.MailOperator;
 using SolbeRix.ImportFiles;
 
 namespace SolbeRix.Helper
@@ -134,7 +133,8 @@ namespace SolbeRix.Helper
 
         /// <summary>
         /// IsCancel is checked before each file, and files already converted stay counted and
-        /// returned. Total is assigned only once some file yields an entity.
+        /// returned. Total is assigned only once some file yields an entity. A file that cannot be
+        /// read or analysed is logged and skipped, so the others are still imported and counted.
         /// </summary>
         private ResumeEventEx BatchImportResume(string jobName,params string[] fileNames)
         {
@@ -149,6 +149,9 @@ namespace SolbeRix.Helper
                     break;
                 }
 
+                SolbeRix.Library.Entity.ResumeEntity resumeEntity = null;
+                try
+                {
                 string txt = FileOperator.Import(fileName);
 
                 SolbeRix.ResumeAnalyzes.BeResolvedBy b = new SolbeRix.ResumeAnalyzes.BeResolvedBy();
@@ -159,7 +162,12 @@ namespace SolbeRix.Helper
 
                 SolbeRix.ResumeAnalyzes.Resume resume = SolbeRix.ResumeAnalyze.Extender.Analyser.GetResume(b, false);//同步
 
-                SolbeRix.Library.Entity.ResumeEntity resumeEntity = resumeHelper.ConvertResume(resume, fileName, txt, jobName);
+                resumeEntity = resumeHelper.ConvertResume(resume, fileName, txt, jobName);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex);
+                }
 
                 if (resumeEntity != null)
                 {

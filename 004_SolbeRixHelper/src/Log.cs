@@ -8,8 +8,8 @@ using SolbeRix.Helper.MelsatixErrorService;
 namespace SolbeRix.Helper
 {
     /// <summary>
-    /// Static logging: errors go to a remote error service, user details are written only when the
-    /// experience plan is joined, and file writes share one lock.
+    /// Static logging: errors go to the local bug log and a remote error service, user details are
+    /// written only when the experience plan is joined, and file writes share one lock.
     /// </summary>
     public class Log
     {
@@ -54,10 +54,13 @@ namespace SolbeRix.Helper
         }
 
         /// <summary>
-        /// Sends only the message and stack trace, asynchronously; nothing is written locally here.
+        /// Keeps a local record (the bug log and LogBLL's bug list), then sends the message and
+        /// stack trace to the error service asynchronously.
         /// </summary>
         public static void Error(Exception exp)
         {
+            WriteFile(exp);
+
             errorHandler.HandleErrorAsync(new MelsatixErrorService.ErrorEntity()
             {
                 Description = exp.StackTrace,
@@ -68,17 +71,76 @@ namespace SolbeRix.Helper
 
         }
 
+        /// <summary>
+        /// Appends the messages, after the time, to the operation log.
+        /// </summary>
         public static void Information(params string[] exp)
         {
+            WriteFile(string.Format("{0} {1}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffff"), string.Join(" ", exp)));
         }
 
+        /// <summary>
+        /// Records the operation only when the experience plan is joined: in LogBLL's records
+        /// (saved by Save) and in the experience plan log.
+        /// </summary>
         public static void Experienced(ExperiencedOperationType operationName)
         {
+            if (!JoinExperienced)
+            {
+                return;
+            }
+
+            LogBLL.Data.ExperiencedList.Add(new Library.SerializeHelper.SuperEntity.ExperiencedEntity()
+            {
+                UID = UID,
+                OperationDate = DateTime.Now,
+                OperationType = operationName.ToString()
+            });
+
+            if (!Directory.Exists(folder))
+            {
+                DirectoryInfo di = Directory.CreateDirectory(folder);
+                di.Attributes = FileAttributes.Hidden | FileAttributes.Directory;
+            }
+
+            byte[] bytes = Encoding.Default.GetBytes(string.Format("{0} {1} {2}{3}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffff"), UID, operationName, Environment.NewLine));
+
+            lock (obj)
+            {
+                using (var fs = new FileStream(experienced, FileMode.Append, FileAccess.Write))
+                {
+                    fs.Write(bytes, 0, bytes.Length);
+                }
+            }
         }
 
+        /// <summary>
+        /// When the experience plan is joined, sends this session's recorded operations to the
+        /// error service, asynchronously like Error.
+        /// </summary>
         public static void SendBackInformation()
         {
+            if (!JoinExperienced)
+            {
+                return;
+            }
 
+            StringBuilder sb = new StringBuilder();
+            foreach (Library.SerializeHelper.SuperEntity.ExperiencedEntity item in LogBLL.Data.ExperiencedList)
+            {
+                if (item != null && item.UID == UID)
+                {
+                    sb.AppendFormat("{0:yyyy-MM-dd HH:mm:ss} {1}", item.OperationDate, item.OperationType).AppendLine();
+                }
+            }
+
+            errorHandler.HandleErrorAsync(new MelsatixErrorService.ErrorEntity()
+            {
+                Description = sb.ToString(),
+                Hostname = System.Environment.MachineName,
+                SiteName = "CVCollector",
+                Title = "体验计划:" + UID
+            });
         }
 
         public static void Save()

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SolbeRix.Library.BusinessLogiclayer;
 using SolbeRix.Library.Entity;
 using System.Net.NetworkInformation;
 using SolbeRix.Library.SerializeHelper;
@@ -226,7 +225,8 @@ namespace SolbeRix.Helper
                 account = ui.model.Name;
             }
 
-            return ui.us.regUserMesSend( ui.model.CorpId.ToString(),ui.model.Email, ui.model.Password, mobileList.ToArray());
+            // Sends the account worked out above (the name when there is no e-mail), not always the e-mail.
+            return ui.us.regUserMesSend( ui.model.CorpId.ToString(),account, ui.model.Password, mobileList.ToArray());
         }
         public int NoRegUserMesSend()
         {

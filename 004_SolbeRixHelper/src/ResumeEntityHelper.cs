@@ -64,8 +64,7 @@ namespace SolbeRix.Helper
 
         /// <summary>
         /// The constructor fills the field map and the source table and loads analysis templates
-        /// from db\template\, so every conversion depends on that folder being present relative to
-        /// the working directory.
+        /// from db\template\ in the application folder, as ImportResumeHelper does.
         /// </summary>
         public ResumeEntityHelper(AccountEntity account)
         {
@@ -74,7 +73,7 @@ namespace SolbeRix.Helper
 
             InitPropertyDictoinary();
             InitResumeSource();
-            AnalysisIniter.Load(@"db\template\");
+            AnalysisIniter.Load(AppDomain.CurrentDomain.BaseDirectory + @"db\template\");
 
             if (ResumeProperties == null)
             {
@@ -482,9 +481,10 @@ namespace SolbeRix.Helper
                     {
                         if (originalMessage.Attachments[index] != null)
                         {
-                            // Assumes every attachment has a Content-Disposition header; only
-                            // ContentType is checked for null.
-                            if (originalMessage.Attachments[index].ContentDisposition.Param_FileName != null &&
+                            // A part without a Content-Disposition header is judged by its
+                            // Content-Type name only.
+                            if (originalMessage.Attachments[index].ContentDisposition != null &&
+                                originalMessage.Attachments[index].ContentDisposition.Param_FileName != null &&
                                 originalMessage.Attachments[index].ContentDisposition.Param_FileName.ToLower().IndexOf(tempstr.ToLower()) != -1 ||
                                 originalMessage.Attachments[index].ContentType != null &&
                                 originalMessage.Attachments[index].ContentType.Param_Name != null &&
@@ -498,7 +498,8 @@ namespace SolbeRix.Helper
                     {
                         if (originalMessage.Attachments[index] != null)
                         {
-                            if (originalMessage.Attachments[index].ContentDisposition.Param_FileName != null &&
+                            if (originalMessage.Attachments[index].ContentDisposition != null &&
+                                originalMessage.Attachments[index].ContentDisposition.Param_FileName != null &&
                                 originalMessage.Attachments[index].ContentDisposition.Param_FileName.ToLower().IndexOf(tempstr.ToLower()) != -1 ||
                                 originalMessage.Attachments[index].ContentType != null &&
                                 originalMessage.Attachments[index].ContentType.Param_Name != null &&
@@ -684,9 +685,9 @@ namespace SolbeRix.Helper
 
         /// <summary>
         /// Removes invalid file-name characters and cuts the result to at most 100 characters, so
-        /// long names from different files may collide.
+        /// long names from different files may collide. ExportHelper finds the saved files by it.
         /// </summary>
-        private string GetSafeFileName(string fileName)
+        public static string GetSafeFileName(string fileName)
         {
             if (string.IsNullOrEmpty(fileName))
             {

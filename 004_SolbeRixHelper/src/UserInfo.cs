@@ -75,6 +75,8 @@ namespace SolbeRix.Helper
         {
             try
             {
+                // Saves the edited registration passed in (the argument was ignored and only the old model re-saved).
+                model = u;
                 SaveToFile();
 
             }

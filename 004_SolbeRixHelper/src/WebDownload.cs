@@ -5,8 +5,12 @@ using System.Collections;
 using System.Threading;
 namespace SolbeRix.Helper
 {
+    // The same two delegates stand in DownloadCompleteHandler.cs, whose pair (progress with the
+    // file name, total and bytes read) is the one built; this pair stays out of the build.
+#if DOWNLOAD_DELEGATES_OF_WEBDOWNLOAD
     public delegate void DownloadCompleteHandler(string fileName,byte[] fileBytes);
     public delegate void DownloadProgressHandler(int progress,int progressMax);
+#endif
 
     /// <summary>
     /// Downloads a single URL on its own thread and hands the bytes to OnComplete.

@@ -8,7 +8,6 @@ using DevExpress.XtraBars;
 using SolbeRix.Library.Entity;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraBars.Alerter;
-using Melsatix.UserControl.ResumeList;
 
 namespace Melsatix.UserControl
 {
