@@ -36,11 +36,11 @@ namespace SolbeRix
         public static int TagImageCount = 7;
         // 升级组件--xml文件路径
         public static string LocalVersionXML = string.Format("{0}SolbeRixUpdate.xml", AppDomain.CurrentDomain.BaseDirectory);
-        public static string RemoteVersionXML = "http://updates.example/update/SolbeRixUpdate.xml";
+        public static string RemoteVersionXML = Properties.Settings.Default.RemoteVersionXML;
 
         // 升级组件--exe文件路径
         public static string LocalUpdateExe = string.Format("{0}SolbeRixUpdate.exe", AppDomain.CurrentDomain.BaseDirectory);
-        public static string RemoteUpdateExe = "http://updates.example/update/SolbeRixUpdate.exe";
+        public static string RemoteUpdateExe = Properties.Settings.Default.RemoteUpdateExe;
 
         public static string TempleteXML = AppDomain.CurrentDomain.BaseDirectory + "db\\template\\example.xml";
 

@@ -76,9 +76,9 @@ namespace SolbeRix
             FrmParent.IsFrmloadingRunning(false);
             switch (this.OperatorType)
             {
-                // Mail and Outlook start nothing on load; fetching begins only through
-                // BeginReceive.
+                // Outlook starts nothing on load.
                 case ChooseType.MailChoose:
+                    BeginReceive();
                     break;
                 case ChooseType.OutLookChoose:
                     break;
@@ -127,7 +127,19 @@ namespace SolbeRix
 
         void bHelper_OnProcess(object sender, ResumeEventEx e)
         {
-           
+            // Raised on a worker thread; the labels and the bar are updated on the UI thread.
+            if (IsHandleCreated)
+                BeginInvoke(new EventHandler<ResumeEventEx>(ShowProcess), sender, e);
+        }
+
+        private void ShowProcess(object sender, ResumeEventEx e)
+        {
+            prograssStart.Visible = false;
+            prograssReceive.Visible = true;
+            prograssReceive.Properties.Maximum = Math.Max(e.Total, 1);
+            prograssReceive.Position = Math.Min(e.Read, Math.Max(e.Total, 1));
+            lbPro.Text = string.Format("{0}/{1}", e.Read, e.Total);
+            lbSubjectIndicator.Text = e.Subject;
         }
 
         void bHelper_OnError(object sender, ErrorEvent e)
@@ -170,9 +182,13 @@ namespace SolbeRix
         /// <param name="e"></param>
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // The button labelled stop calls BeginReceive, so a click, or a completion raised from
-            // a worker thread, starts another fetch over the same accounts.
-            this.BeginReceive();
+            // Stops the running fetch or import and closes the window; a completion raised from a
+            // worker thread closes it the same way.
+            if (bHelper != null)
+                bHelper.IsCancel = true;
+            if (iHelper != null)
+                iHelper.IsCancel = true;
+            Close();
         }
     }
 }

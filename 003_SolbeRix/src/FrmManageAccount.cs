@@ -66,7 +66,7 @@ namespace SolbeRix
             }
             catch (Exception ex1)
             {
-                SolbeRix.Helper.Log.Error((_Exception) ex1);
+                SolbeRix.Helper.Log.Error(ex1);
             }
         }
 

@@ -44,7 +44,7 @@ namespace SolbeRix
             entity.TemplateType = 2;
             try
             {
-                return BLL.TemplateBLL.Singleton.Insert(entity);
+                return Library.BLL.TemplateBLL.Singleton.Insert(entity);
             }
             catch (Exception exception)
             {
@@ -136,7 +136,7 @@ namespace SolbeRix
             tmpModel.TemplateText = tmptext;
             try
             {
-                return BLL.TemplateBLL.Singleton.Update(tmpModel);
+                return Library.BLL.TemplateBLL.Singleton.Update(tmpModel);
             }
             catch (Exception exception)
             {

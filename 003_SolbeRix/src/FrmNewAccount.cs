@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SolbeRix.Helper;
-using SolbeRix.Library.BusinessLogiclayer;
 using SolbeRix.Library.Entity;
 
 namespace SolbeRix

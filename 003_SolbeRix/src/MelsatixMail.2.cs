@@ -5,12 +5,12 @@ using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using SolbeRix.Helper;
-using SolbeRix.Library.BusinessLogiclayer;
 using DevExpress.XtraWizard;
 using SolbeRix.Library.Entity;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars;
 using System.IO;
+using SolbeRix.Helper.Control;
 
 namespace SolbeRix
 {

@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using System.Web;
 using System.Windows.Forms;
 
-using SolbeRix.Library.BusinessLogiclayer;
 using SolbeRix.Library.Entity;
 using SolbeRix.Helper;
 
@@ -306,7 +305,6 @@ namespace SolbeRix
 
         #endregion
 
-        private delegate void AddNodeDelegate(string folderName, int imageIndex);
 
         public delegate void delegateSetLoginMenu();
 

@@ -5,7 +5,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using SolbeRix.Helper;
 using SolbeRix.Helper.Control;
-using SolbeRix.Library.BusinessLogicLayer;
 using SolbeRix.Library.Entity;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

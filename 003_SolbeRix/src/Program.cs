@@ -11,7 +11,6 @@ using Microsoft.Win32;
 using SolbeRix.UeServices;
 using SolbeRix.Helper;
 using SolbeRix.Library.Entity;
-using SolbeRix.Library.BusinessLogiclayer;
 using Timer = System.Windows.Forms.Timer;
 
 namespace SolbeRix
@@ -180,7 +179,7 @@ namespace SolbeRix
                 }
 
                 #region 升级简历数据
-                foreach (var item in dataEntity.ResumeCollection)
+                foreach (ResumeEntity item in dataEntity.ResumeCollection)
                 {
                     // Full text is cleared and SelfValue and Education are cut to 100 characters,
                     // which shrinks the saved file.
@@ -305,7 +304,7 @@ namespace SolbeRix
                 NodeTemp.OrderBy = -1;
                 BNodes.Insert(0, NodeTemp);
 
-                foreach (var res in dataEntity.ResumeCollection)
+                foreach (ResumeEntity res in dataEntity.ResumeCollection)
                 {
                     // Résumés are renamed to match the folder's new name.
                     if (res.JobName == "未归档")
@@ -411,7 +410,7 @@ namespace SolbeRix
         /// <returns></returns>
         static string GetIP()
         {
-            Uri loginUri = new Uri("http://www.ip138.com/ip2city.asp");
+            Uri loginUri = new Uri(Properties.Settings.Default.IpLookupUrl);
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(loginUri);
 
             request.Method = "POST";
@@ -427,9 +426,8 @@ namespace SolbeRix
             reader.Close();
             request.Abort();
             response.Close();
-            // Takes the text after the first '[' and cuts the length relative to the last ']' with
-            // a fixed offset of 11, so it depends on the exact layout of the page.
-            ip = ip.Substring(ip.IndexOf('[') + 1, ip.Length - ip.LastIndexOf(']') - 11);
+            // Takes the text between the first '[' and the last ']'.
+            ip = ip.Substring(ip.IndexOf('[') + 1, ip.LastIndexOf(']') - ip.IndexOf('[') - 1);
             return ip;
         }
         /// <summary>

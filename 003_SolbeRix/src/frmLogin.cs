@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using SolbeRix.Library.BusinessLogiclayer;
 using SolbeRix.Library.Entity;
 using SolbeRix.Helper;
 using System.Diagnostics;

@@ -224,7 +224,8 @@ namespace SolbeRix.Helper {
             using (POP3_Client client = new POP3_Client()) {
                 try {
                     client.Connect(entity.POP3Address, entity.POP3Port, entity.IsPOP3UsingSSL);
-                    client.Authenticate(entity.Username, entity.Password, entity.IsPOP3UsingSSL);
+                    // The third argument is "try APOP"; the accounts hold a plain user name and password.
+                    client.Authenticate(entity.Username, entity.Password, false);
                     // If the server reports no message list, nothing is processed and the method
                     // returns null, which ReceiveCollection skips.
                     if (client.Messages != null) {
@@ -264,11 +265,15 @@ namespace SolbeRix.Helper {
 
                         #endregion
 
-                        // The helper is built from the first account received and then reused for
-                        // all later accounts and runs.
+                        // The completion total is the number of messages this account will read.
+                        result.Total = total;
+
+                        // The helper is built once and reused for all later accounts and runs; it is
+                        // given the account being read, so each inbox row carries that account's id.
                         if (rHelper == null) {
                             rHelper = new ResumeEntityHelper(entity);
                         }
+                        rHelper.AccountEntity = entity;
                         for (int i = 0; i < client.Messages.Count; i++) {
                             if (IsCancel)
                                 break;
@@ -314,8 +319,10 @@ namespace SolbeRix.Helper {
                                 argument.Subject = message.Subject;
                                 if (argument.ResumeEntity != null) {
                                     // Each converted resume takes the next number from the shared
-                                    // counter. result.ReceivedNumber holds that latest number.
-                                    argument.ReceivedNumber = result.ReceivedNumber = ++receivedNumber;
+                                    // counter. result.ReceivedNumber counts this account's resumes,
+                                    // which ReceiveCollection adds up.
+                                    argument.ReceivedNumber = ++receivedNumber;
+                                    result.ReceivedNumber++;
                                     // A job name of any of these CON values, or null, counts as a
                                     // resume without a real job name.
                                     if (argument.ResumeEntity.JobName == CON.已删除简历 || argument.ResumeEntity.JobName == CON.空 || argument.ResumeEntity.JobName == CON.未分类简历 || argument.ResumeEntity.JobName == null) {
@@ -582,10 +589,9 @@ namespace SolbeRix.Helper {
                     client.Connect(item.POP3Address, item.POP3Port, item.IsPOP3UsingSSL);
                     // ServerResult marks a successful connect, Result the login.
                     result.ServerResult = true;
-                    client.Authenticate(item.Username, item.Password, item.IsSMTPUsingSSL);
-                    // Result is true only when the mailbox holds at least one message, so an empty
-                    // mailbox reports false even after a successful login.
-                    result.Result = client.Messages != null && client.Messages.Count > 0;
+                    client.Authenticate(item.Username, item.Password, false);
+                    // Result is true once the login succeeded, whether or not the mailbox holds mail.
+                    result.Result = client.Messages != null;
                     return result;
                 }
                 catch (POP3_ClientException exp) {

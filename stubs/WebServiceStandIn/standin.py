@@ -11,6 +11,7 @@
 #   POST /test/reset                            forget everything
 #   GET  /test/errors, /test/telemetry, /test/sent   what was received, as XML
 #   GET  /update/<file>                         files of the update folder (--update-dir)
+#   POST /ip2city.asp                           the caller's address, as the IP lookup page the program reads
 import argparse
 import os
 import threading
@@ -155,6 +156,9 @@ class Handler(BaseHTTPRequestHandler):
         body = self.rfile.read(int(self.headers.get("Content-Length") or 0))
         if url.path.startswith("/test/"):
             return self.test_call(url.path, {k: v[0] for k, v in parse_qs(url.query).items()})
+        if url.path == "/ip2city.asp":
+            page = "<html><body>您的IP地址是：[%s] 来自：本机</body></html>" % self.client_address[0]
+            return self.reply(200, page.encode("gb18030"), "text/html; charset=gb2312")
         try:
             call = next(iter(ET.fromstring(body).find("{%s}Body" % SOAP)))
             ns, op = call.tag[1:].split("}", 1)

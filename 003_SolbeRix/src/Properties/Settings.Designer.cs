@@ -22,5 +22,29 @@ namespace SolbeRix.Properties {
                 return ((string)(this["SolbeRix_UeServices_RecruitUserInfoServices"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://updates.example/update/SolbeRixUpdate.xml")]
+        public string RemoteVersionXML {
+            get {
+                return ((string)(this["RemoteVersionXML"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://updates.example/update/SolbeRixUpdate.exe")]
+        public string RemoteUpdateExe {
+            get {
+                return ((string)(this["RemoteUpdateExe"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://www.ip138.com/ip2city.asp")]
+        public string IpLookupUrl {
+            get {
+                return ((string)(this["IpLookupUrl"]));
+            }
+        }
     }
 }

@@ -9,7 +9,6 @@ using System.Threading;
 
 using SolbeRix.Helper;
 using SolbeRix.Library.Entity;
-using SolbeRix.Library.BusinessLogiclayer;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -385,21 +385,26 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void ClearSelection()
         {
+            bool changed = selected.Count > 0;
             selected.Clear();
             PushSelection();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+            if (changed)
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
         }
 
         /// <summary>Drops the selection and leaves only the focused row selected.</summary>
         public void CancelSelection()
         {
+            HashSet<object> before = new HashSet<object>(selected);
             selected.Clear();
             if (IsValid(focused))
             {
                 selected.Add(rows[focused]);
             }
             PushSelection();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+            // like the grid it stands for, a selection that stays the same raises nothing
+            if (!before.SetEquals(selected))
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
         }
 
         /// <summary>Removes the selected rows from the data source.</summary>

@@ -53,14 +53,50 @@ namespace DevExpress.XtraNavBar
     {
     }
 
-    public class NavBarItemLinkCollection : Collection<NavBarItem>
+    public enum NavBarGroupStyle
     {
+        Default,
+        ControlContainer
+    }
+
+    public class NavBarItemLink
+    {
+        public NavBarItemLink(NavBarItem item)
+        {
+            Item = item;
+        }
+
+        public NavBarItem Item { get; private set; }
+    }
+
+    public class NavBarItemLinkCollection : Collection<NavBarItemLink>
+    {
+        public void AddRange(NavBarItemLink[] links)
+        {
+            foreach (NavBarItemLink link in links)
+            {
+                Add(link);
+            }
+        }
+    }
+
+    public class NavBarItemCollection : Collection<NavBarItem>
+    {
+        public void AddRange(NavBarItem[] items)
+        {
+            foreach (NavBarItem item in items)
+            {
+                Add(item);
+            }
+        }
     }
 
     public class NavBarGroup : Component
     {
         public string Caption { get; set; }
         public string Name { get; set; }
+        public bool Expanded { get; set; }
+        public NavBarGroupStyle GroupStyle { get; set; }
         public NavBarGroupControlContainer ControlContainer { get; set; }
         public NavBarItemLinkCollection ItemLinks { get; } = new NavBarItemLinkCollection();
     }
@@ -110,6 +146,7 @@ namespace DevExpress.XtraNavBar
         public event NavBarGroupEventHandler ActiveGroupChanged;
 
         public NavBarGroupCollection Groups { get; private set; }
+        public NavBarItemCollection Items { get; } = new NavBarItemCollection();
 
         public NavBarGroup ActiveGroup
         {
@@ -148,11 +185,11 @@ namespace DevExpress.XtraNavBar
                     activeGroup.ControlContainer.Dock = DockStyle.Fill;
                     body.Controls.Add(activeGroup.ControlContainer);
                 }
-                foreach (NavBarItem item in activeGroup.ItemLinks)
+                foreach (NavBarItemLink itemLink in activeGroup.ItemLinks)
                 {
-                    NavBarItem clicked = item;
+                    NavBarItem item = itemLink.Item;
                     LinkLabel link = new LinkLabel { Text = item.Caption, Dock = DockStyle.Top };
-                    link.LinkClicked += delegate { clicked.OnLinkClicked(); };
+                    link.LinkClicked += delegate { item.OnLinkClicked(); };
                     body.Controls.Add(link);
                     link.BringToFront();
                 }

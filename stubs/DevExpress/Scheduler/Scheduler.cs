@@ -16,6 +16,7 @@ namespace DevExpress.XtraScheduler
     public enum SchedulerViewType
     {
         Day,
+        Week,
         Month
     }
 
@@ -204,7 +205,7 @@ namespace DevExpress.XtraScheduler
     }
 
     /// <summary>
-    /// Lists the appointments of its storage that fall in the shown period (the day, or the month,
+    /// Lists the appointments of its storage that fall in the shown period (the day, week or month
     /// of Start), one line each with their times.
     /// </summary>
     public class SchedulerControl : Control
@@ -262,8 +263,18 @@ namespace DevExpress.XtraScheduler
                 {
                     return list;
                 }
-                DateTime from = activeViewType == SchedulerViewType.Month ? new DateTime(start.Year, start.Month, 1) : start.Date;
-                DateTime to = activeViewType == SchedulerViewType.Month ? from.AddMonths(1) : from.AddDays(1);
+                DateTime from = start.Date;
+                DateTime to = from.AddDays(1);
+                if (activeViewType == SchedulerViewType.Week)
+                {
+                    from = from.AddDays(-(int)from.DayOfWeek);
+                    to = from.AddDays(7);
+                }
+                else if (activeViewType == SchedulerViewType.Month)
+                {
+                    from = new DateTime(start.Year, start.Month, 1);
+                    to = from.AddMonths(1);
+                }
                 foreach (Appointment appointment in storage.Appointments.Items)
                 {
                     if (appointment.Start < to && appointment.End >= from)
