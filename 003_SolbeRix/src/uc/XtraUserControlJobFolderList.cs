@@ -314,6 +314,33 @@ namespace SolbeRix.uc
         /// </summary>
         public void CalculateUnreadResumeNumber()
         {
+            // 每个职位节点显示其未读简历数, 如 "Java(3)"; 没有未读简历时只显示名称
+            Dictionary<string, int> unread = new Dictionary<string, int>();
+            foreach (ResumeEntity resume in CommUtil.Data.ResumeCollection)
+            {
+                if (resume.IsRead == 0 && resume.JobName != null)
+                {
+                    int count;
+                    unread.TryGetValue(resume.JobName, out count);
+                    unread[resume.JobName] = count + 1;
+                }
+            }
+            ShowUnreadNumber(treeList_Folder.Nodes, unread);
+        }
+
+        private void ShowUnreadNumber(TreeListNodes nodes, Dictionary<string, int> unread)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                string jobName = MelsatixMail.GetJobName(node.GetDisplayText(0));
+                int count;
+                string text = unread.TryGetValue(jobName, out count) ? string.Format("{0}({1})", jobName, count) : jobName;
+                if (text != node.GetDisplayText(0))
+                {
+                    node.SetValue(0, text);
+                }
+                ShowUnreadNumber(node.Nodes, unread);
+            }
         }
 
         /// <summary>

@@ -570,10 +570,14 @@ namespace DevExpress.XtraBars
                 return;
             }
             BarDockControl top = DockControls[0];
-            foreach (Bar bar in Bars)
+            // the last strip added docks at the top edge, so rows are added from the bottom one up
+            List<Bar> rows = new List<Bar>(Bars);
+            rows.Sort((a, b) => b.DockRow.CompareTo(a.DockRow));
+            foreach (Bar bar in rows)
             {
                 if (bar.DockStyle == BarDockStyle.Top && bar.ToolStrip.Parent != top)
                 {
+                    bar.ToolStrip.Dock = System.Windows.Forms.DockStyle.Top;
                     top.Controls.Add(bar.ToolStrip);
                 }
             }

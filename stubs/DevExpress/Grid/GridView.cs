@@ -982,7 +982,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Grid_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
             GridColumn column = e.Column.Tag as GridColumn;
-            if (!syncing && column != null)
+            if (!syncing && column != null && column.View == this)
             {
                 initCount++;
                 column.Width = e.Column.Width;

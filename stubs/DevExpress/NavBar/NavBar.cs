@@ -166,6 +166,13 @@ namespace DevExpress.XtraNavBar
             }
         }
 
+        protected override void OnCreateControl()
+        {
+            // the designer code sets captions and containers after adding the groups
+            Arrange();
+            base.OnCreateControl();
+        }
+
         internal void Arrange()
         {
             SuspendLayout();
