@@ -1631,7 +1631,7 @@ namespace SolbeRix
         /// <summary>
         /// 检查升级
         /// </summary>
-        private static bool CheckUpdate()
+        internal static bool CheckUpdate()
         {
             VersionEntity localVersion = GetVersion(LocalVersionXML);
 
@@ -1689,20 +1689,7 @@ namespace SolbeRix
 
         public static bool CompareVersion(VersionEntity localVersion, VersionEntity remoteVersion)
         {
-            if (localVersion.Version.Length != remoteVersion.Version.Length)
-            {
-                return true;
-            }
-
-            for (int j = 0; j < localVersion.Version.Length; j++)
-            {
-                if (remoteVersion.Version[j] != localVersion.Version[j])
-                {
-                    return remoteVersion.Version[j] > localVersion.Version[j];
-                }
-            }
-
-            return false;
+            return new Version(remoteVersion.Version) > new Version(localVersion.Version);
         }
         #endregion
 
@@ -1809,7 +1796,7 @@ namespace SolbeRix
                     break;
                 }
 
-                srcPath = string.Format(@"{0}db\original_message\{1}({2}).html", AppDomain.CurrentDomain.BaseDirectory, item.Name, item.ResumeId);
+                srcPath = string.Format(@"{0}db\original_message\{1}({2}).html", AppDomain.CurrentDomain.BaseDirectory, ResumeEntityHelper.GetSafeFileName(item.Name), item.ResumeId);
 
                 //判断html文件是否存在
                 if (File.Exists(srcPath))
@@ -1818,10 +1805,10 @@ namespace SolbeRix
                     srcCapacity += fileInfo.Length;
                 }
 
-                //判断 文件夹是否存在
-                if (Directory.Exists(srcPath))
+                //判断 文件夹是否存在 (the attachment folder is the page's path without ".html")
+                if (Directory.Exists(Path.ChangeExtension(srcPath, null)))
                 {
-                    directoryInfo = new DirectoryInfo(srcPath);
+                    directoryInfo = new DirectoryInfo(Path.ChangeExtension(srcPath, null));
                     srcCapacity += CalculateFolderCapacity(directoryInfo);
                 }
             }

@@ -212,7 +212,7 @@ namespace SolbeRix
                 using (SMTP_Client smtp = new SMTP_Client())
                 {
                     smtp.Connect(account.SMTPAddress, account.SMTPPort, account.IsSMTPUsingSSL);
-                    if (account.IsMyServerAuthentication || account.IsAuthentication)
+                    if (account.IsMyServerAuthentication)
                         smtp.Authenticate(account.Username, account.Password);
                     if (mailType == MailType.转发简历)
                     {

@@ -195,10 +195,10 @@ namespace SolbeRix
                 {
                     for (int j = 0; j < ms.mobileList.Count; j++)
                     {
-                        // A résumé is kept when any parsed entry contains its mobile number as a
-                        // substring. The inner break stops a résumé from being added twice when
-                        // several entries match it.
-                        if (ms.mobileList[j].IndexOf(this.SharedResumeList[i].Mobile.Trim()) != -1)
+                        // A résumé is kept when any parsed entry contains its (non-empty) mobile
+                        // number as a substring. The inner break stops a résumé from being added
+                        // twice when several entries match it.
+                        if (this.SharedResumeList[i].Mobile.Trim() != "" && ms.mobileList[j].IndexOf(this.SharedResumeList[i].Mobile.Trim()) != -1)
                         {
                             tempRes.Add(this.SharedResumeList[i]);
                             break;
@@ -214,10 +214,10 @@ namespace SolbeRix
             int minu = 0;
             for (int j = 0; j < ms.mobileList.Count; j++)
             {
-                // Charges one unit per 70 characters, counted over the whole recipient entry, plus
-                // one. Example: an entry of 150 characters gives 150/70 + 1 = 3, so the sum is
-                // compared against getCount() below.
-                minu = minu + ms.mobileList[j].Length / 70 + 1;
+                // Charges one unit per 70 characters of the text, plus one; each entry is the
+                // 11-digit number followed by the text. Example: a text of 150 characters gives
+                // 150/70 + 1 = 3, so the sum is compared against getCount() below.
+                minu = minu + (ms.mobileList[j].Length - 11) / 70 + 1;
             }
             #region 根据登录状态执行操作
 
@@ -238,6 +238,7 @@ namespace SolbeRix
                     if (fl.ShowDialog(this) == DialogResult.OK)    /////////弹出登录窗口
                     {
                         userInfo.UpdateUserState();
+                        this.Show();
 
                         // After a successful login the handler runs again from the start with the
                         // refreshed state, so every check before the quota test is repeated.
@@ -266,6 +267,8 @@ namespace SolbeRix
                     mesSet.StartPosition = FormStartPosition.CenterParent;
 
                     mesSet.ShowDialog(this);
+                    this.Show();
+                    this.Cursor = Cursors.Default;
 
                     mesSet.StartPosition = FormStartPosition.CenterParent;
 

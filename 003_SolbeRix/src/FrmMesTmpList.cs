@@ -92,7 +92,7 @@ namespace SolbeRix
             // given id is reselected.
             if (strSelectedValue != "")
             {
-                ctlTmpList.SelectedValue = strSelectedValue;
+                ctlTmpList.SelectedValue = Convert.ToInt32(strSelectedValue);
             }
 
 

@@ -302,7 +302,7 @@ namespace SolbeRix
 				// txtPort has a numeric mask, but an empty field still makes int.Parse throw here.
 				this.AccountInstance.SMTPPort = int.Parse(this.txtPort.Text);
 				this.AccountInstance.IsSMTPUsingSSL = this.chxSSL.Checked;
-				this.AccountInstance.IsAuthentication = this.chxMyServerAuthentication.Checked;
+				this.AccountInstance.IsMyServerAuthentication = this.chxMyServerAuthentication.Checked;
 			}
 			if (e.PrevPage == this.wizPage_Three && e.Direction == Direction.Forward)
 			{

@@ -506,7 +506,7 @@ namespace SolbeRix
                     {
                         resume.JobName = jobName;
                     }
-                    gridView_Resume.RefreshData();
+                    RefreshData();
                 }
             }
             else
@@ -773,12 +773,15 @@ namespace SolbeRix
 
         public void JobFolderRename(string newName)
         {
-            // Only rows currently visible in the grid are renamed, not every résumé in the data
-            // collection.
-            for (int i = 0; i < gridView_Resume.RowCount; i++)
+            // Only a job folder carries résumés: every résumé of the old job name takes the new
+            // one, whichever tab shows it.
+            DevExpress.XtraTreeList.Nodes.TreeListNode node = treeList_Folder.FocusedNode;
+            if (node == null || node.ImageIndex != JIMAGE.职位文件夹)
+                return;
+            string oldName = GetJobName(node.GetDisplayText(0));
+            foreach (ResumeEntity res in CommUtil.Data.ResumeCollection)
             {
-                ResumeEntity res = gridView_Resume.GetRow(i) as ResumeEntity;
-                if (res != null)
+                if (res.JobName == oldName)
                     res.JobName = newName;
             }
         }

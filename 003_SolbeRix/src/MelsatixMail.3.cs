@@ -239,8 +239,11 @@ namespace SolbeRix
         {
             if (!IsExsitSendAccount())
                 return;
+            ResumeCollection collection = new ResumeCollection();
+            collection.Add(resume);
             FrmMailSendMes frmMessage = new FrmMailSendMes(MailType.发送面试安排);
             frmMessage.FrmParent = this;
+            frmMessage.SharedResumeList = collection;
             frmMessage.ISchedulerControl = this;
             frmMessage.MailHtmlBody = null;
             frmMessage.StartPosition = FormStartPosition.Manual;
@@ -422,7 +425,8 @@ namespace SolbeRix
                 }
                 // Only appointments whose "ResumeEntity" field has the same ResumeId and whose
                 // "InterviewEntity" field holds an InterviewEntity are passed to DeleteInterview.
-                foreach (Appointment apt in SchedulerStorageControl.Appointments.Items)
+                // A copy is enumerated, because DeleteInterview removes from the storage.
+                foreach (Appointment apt in new List<Appointment>(SchedulerStorageControl.Appointments.Items))
                 {
                     ResumeEntity temp = apt.CustomFields["ResumeEntity"] as ResumeEntity;
                     if (temp != null && entity.ResumeId==temp.ResumeId && 
@@ -443,11 +447,12 @@ namespace SolbeRix
 
         public void DeleteResumeFile(ResumeEntity entity)
         {
-            // Paths are built from the résumé name and id under the app base directory. With base
+            // Paths are built from the résumé's cleaned name (the one its files were saved under,
+            // ResumeEntityHelper.GetSafeFileName) and id under the app base directory. With base
             // "C:\App\", Name "A" and ResumeId 12 they are "C:\App\db\original_message\A(12).html"
             // and the folder "C:\App\db\original_message\A(12)\".
-            string originalMessageFile = string.Format("{0}db\\original_message\\{1}({2}).html", AppDomain.CurrentDomain.BaseDirectory, entity.Name,entity.ResumeId);
-            string originalMessageFolders = string.Format("{0}db\\original_message\\{1}({2})\\", AppDomain.CurrentDomain.BaseDirectory, entity.Name,entity.ResumeId);
+            string originalMessageFile = string.Format("{0}db\\original_message\\{1}({2}).html", AppDomain.CurrentDomain.BaseDirectory, ResumeEntityHelper.GetSafeFileName(entity.Name),entity.ResumeId);
+            string originalMessageFolders = string.Format("{0}db\\original_message\\{1}({2})\\", AppDomain.CurrentDomain.BaseDirectory, ResumeEntityHelper.GetSafeFileName(entity.Name),entity.ResumeId);
             // Each part is deleted only if it exists, so a résumé with neither the file nor the
             // folder passes through without error.
             if (File.Exists(originalMessageFile))

@@ -301,10 +301,11 @@ namespace SolbeRix
 				}
 				finally
 				{
-					// Runs even when appending fails. It re-syncs and reinitialises the tree, then
-					// reapplies the expanded state and focus.
+					// Runs even when appending fails. It re-syncs and reinitialises the tree, recounts
+					// the unread résumés, then reapplies the expanded state and focus.
 					CommUtil.DeserialXtraTreeList(tree);
 					CommUtil.InitializeXtraTreeList(tree);
+					CalculateUnreadResumeNumber();
 
 					SynchronousState(CommUtil.GetExpanded(tree), tree.FocusedNode.Id);
 				}
@@ -331,7 +332,8 @@ namespace SolbeRix
 				// still open.
 				if (frmLoading == null || frmLoading.IsDisposed)
 				{
-					frmLoading = new FrmLoading(this, type);
+					// The dialog hands back files, also for a folder, and only files are imported.
+					frmLoading = new FrmLoading(this, ChooseType.File);
 					frmLoading.JobName = dlg.JobName;
 					frmLoading.FolderOrFileName = dlg.FileNameOrFolder;
                     frmLoading.FileOperator.OnProcess += new EventHandler<ResumeEventEx>(MelsatixHelper_OnProcess);
@@ -537,11 +539,15 @@ namespace SolbeRix
                 DataBLL.Save(CommUtil.Data);
 
 
-                oTimer.Enabled = true;
             }
             catch (Exception ex)
             {
                 Log.Error(ex);
+            }
+            finally
+            {
+                // re-enabled after a failure too, so the periodic save goes on
+                oTimer.Enabled = true;
             }
         }
         #endregion

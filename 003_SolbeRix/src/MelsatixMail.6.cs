@@ -107,10 +107,7 @@ namespace SolbeRix
                 XtraUserControlChartForSourceControl = new XtraUserControlChartForSource();
                 XtraUserControlChartForSourceControl.FrmParent = this;
             }
-            var all = CommUtil.BindChartAll_Source();
-            XtraUserControlChartForSourceControl.BindGridViewAll(CommUtil.BindGridViewAll_Source(all));
-            XtraUserControlChartForSourceControl.BindGridViewJob(CommUtil.BindGridViewJob_Source(treeList_Folder));
-            XtraUserControlChartForSourceControl.BindChartAll(all);
+            XtraUserControlChartForSourceControl.BindSource(treeList_Folder);
             IPrintableControl = XtraUserControlChartForSourceControl;
             ShowReport(XtraUserControlChartForSourceControl);
         }
@@ -163,9 +160,11 @@ namespace SolbeRix
 
         private void barButtonItem_重命名职位_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (treeList_Folder.FocusedNode != null)
+            // 只有分类与职位可以重命名
+            TreeListNode node = treeList_Folder.FocusedNode;
+            if (node != null && (node.ImageIndex == JIMAGE.分类 || node.ImageIndex == JIMAGE.职位文件夹))
             {
-                treeList_Folder.OptionsBehavior.Editable = true;
+                treeList_Folder.OptionsBehavior.Editable = treeList_Folder.Columns[0].OptionsColumn.AllowEdit = true;
                 treeList_Folder.ShowEditor();
             }
         }
@@ -293,7 +292,21 @@ namespace SolbeRix
 
         private void barButtonItem_检查新版本_ItemClick(object sender, ItemClickEventArgs e)
         {
-            new FrmAutomaticUpdate().ShowDialog(this);
+            bool newer;
+            try
+            {
+                newer = CommUtil.CheckUpdate();
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                MessageBox.Show(this, "无法获取新版本信息, 请检查网络连接。", "检查新版本");
+                return;
+            }
+            if (newer)
+                new FrmAutomaticUpdate().ShowDialog(this);
+            else
+                MessageBox.Show(this, string.Format("当前版本 {0} 已是最新版本。", CommUtil.LocalVersion.Version), "检查新版本");
         }
 
         private void barButtonItem_登录_切换用户_ItemClick(object sender, ItemClickEventArgs e)
@@ -308,9 +321,10 @@ namespace SolbeRix
 
         private void MelsatixHelper_OnProcess(object sender, ResumeEventEx e)
         {
+            // 收取时各封邮件共用同一个 e, 故同步转到界面线程
             if (InvokeRequired)
             {
-                BeginInvoke(new EventHandler<ResumeEventEx>(MelsatixHelper_OnProcess), sender, e);
+                Invoke(new EventHandler<ResumeEventEx>(MelsatixHelper_OnProcess), sender, e);
                 return;
             }
             // 新简历加入数据, 列表随之显示
@@ -332,7 +346,7 @@ namespace SolbeRix
             RefreshData();
             LoadJobFolderCount();
             DataBLL.Save(CommUtil.Data);
-            Alert("简历", string.Format("共获取简历{0}份", e.ChooseType == ChooseType.Email ? e.ReceivedNumber : e.Total));
+            Alert("简历", string.Format("共获取简历{0}份", e.ReceivedNumber));
         }
 
         private void MelsatixHelper_OnError(object sender, ErrorEvent e)

@@ -299,10 +299,12 @@ namespace SolbeRix
                         node.DisplayName = node.Name = JOBTREE.筛选库;
                     }
                 }
-                // If no unarchived child was found, NodeTemp is still the blank node created
-                // above, and it is inserted anyway.
-                NodeTemp.OrderBy = -1;
-                BNodes.Insert(0, NodeTemp);
+                // Only a found unarchived child is inserted; the blank node created above is not.
+                if (NodeTemp.Name != null)
+                {
+                    NodeTemp.OrderBy = -1;
+                    BNodes.Insert(0, NodeTemp);
+                }
 
                 foreach (ResumeEntity res in dataEntity.ResumeCollection)
                 {

@@ -21,6 +21,12 @@ namespace SolbeRix
         {
             #region 登录
 
+            if (!this.ctlname.Enabled)
+            {
+                // 取消登录: the dialog closes, the pending result is no longer shown
+                simpleButton2_Click(sender, e);
+                return;
+            }
             if (!UserInfo.IsConnected())
             {
                 MessageBox.Show("您的网络不通，请检查网络连接！", "提示");
@@ -51,8 +57,7 @@ namespace SolbeRix
             // The delegate itself is passed as the async state so the callback can retrieve it and
             // call EndInvoke.
             dllogin.BeginInvoke(name, pwd, callback, dllogin);
-            // Inputs are disabled while the login is in flight; the button text changes but its
-            // click handler stays the same.
+            // Inputs are disabled while the login is in flight; the button then cancels it.
             setEnabled(false);
             #endregion
 
@@ -146,6 +151,10 @@ namespace SolbeRix
            
             DelegateLogin dl = (DelegateLogin)ar.AsyncState;
             dl.EndInvoke(ar);
+            if (!this.Visible)
+            {
+                return;
+            }
             DelegateInvokeCallBackMethod dllo = new DelegateInvokeCallBackMethod(InvokeCallBackMethod);
             // Marshals back to the UI thread, since controls may only be touched from the thread
             // that created them.

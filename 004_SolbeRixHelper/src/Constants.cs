@@ -125,11 +125,12 @@ namespace SolbeRix.Helper
         MainMenu,
         MainTool,
 
-        // Further sources the callers name; only 简历打包箱 hands the selected résumés to the mail form.
+        // Further sources the callers name. 简历打包箱 (the selected résumés) is what the notice
+        // buttons and the résumé pane send from; only a new mail (Manual) starts with no résumés.
         简历打包箱 = 3,
         Manual = 4,
-        NotifyEmail = 5,
-        CommunicationList = 6
+        NotifyEmail = 简历打包箱,
+        CommunicationList = 简历打包箱
     }
     public enum MesType { 
     /// <summary>

@@ -50,8 +50,9 @@ def set_field(user, name, value):
 
 
 def cost(entries):
-    # One message per 70 characters of an entry, as the program estimates it (FrmMesSendMes).
-    return sum(len(e) // 70 + 1 for e in entries)
+    # One message per 70 characters of an entry's text (after its 11-digit number), as the program
+    # estimates it (FrmMesSendMes).
+    return sum((len(e) - 11) // 70 + 1 for e in entries)
 
 
 def charge(key, entries):

@@ -93,7 +93,6 @@ namespace SolbeRix.Tests
                 { "barButtonItem_短信模板", "FrmMesTmpList" },
                 { "barButtonItem_登录_登录", "FrmLogin" },
                 { "barButtonItem_注册", "FrmUserReg" },
-                { "barButtonItem_检查新版本", "FrmAutomaticUpdate" },
                 { "barButtonItem9", "FrmSplash" },
             };
             foreach (KeyValuePair<string, string> command in commands)

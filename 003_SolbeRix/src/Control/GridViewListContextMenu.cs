@@ -31,9 +31,9 @@ namespace SolbeRix.Helper.Control
             Add(menu.Items, "打开简历", hasSelection, delegate { frmParent.OpenResume(selected[0]); });
             ToolStripMenuItem transfer = new ToolStripMenuItem("转移至");
             transfer.Enabled = hasSelection;
-            foreach (string phase in frmParent.TablePage.Keys)
+            foreach (PhaseEntity phase in frmParent.TablePage.Values)
             {
-                string name = phase;
+                string name = phase.Name;
                 if (name != "全部")
                     Add(transfer.DropDownItems, name, true, delegate { frmParent.PushTo(name); });
             }

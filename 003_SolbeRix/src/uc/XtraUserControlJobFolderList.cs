@@ -562,6 +562,7 @@ namespace SolbeRix.uc
                 {
                     e.ErrorText = "名称不可为空!";
                     e.Valid = false;
+                    return;
                 }
                 else
                 {

@@ -2,8 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
+using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SolbeRix;
 using SolbeRix.Helper;
@@ -182,7 +186,44 @@ namespace Melsatix.UserControl.CommunicationList
         /// </summary>
         public void PerformPrint()
         {
-            webBrowser_简历.ShowPrintDialog();
+            try
+            {
+                webBrowser_简历.ShowPrintDialog();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono's WebBrowser cannot print: the résumé's text goes to a print preview instead
+                using (PrintPreviewDialog preview = new PrintPreviewDialog())
+                {
+                    preview.Document = CreatePrintDocument(SharedResumeEntity);
+                    preview.ShowDialog(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 简历正文的打印文档, 按页边距分页
+        /// </summary>
+        private PrintDocument CreatePrintDocument(ResumeEntity entity)
+        {
+            string resourcePath = string.Format("{0}db\\original_message\\{1}({2}).html",
+                                       AppDomain.CurrentDomain.BaseDirectory, GetSafeFileName(entity.Name), entity.ResumeId);
+            string html = File.Exists(resourcePath) ? File.ReadAllText(resourcePath, Encoding.Default) : entity.ResumeFullText ?? string.Empty;
+            html = Regex.Replace(html, "<(script|style)[^>]*>.*?</\\1>|<br[^>]*>|</(p|tr|div|li|h\\d)>", "\n", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            string text = WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]+>", string.Empty)).Trim();
+            PrintDocument document = new PrintDocument();
+            document.DocumentName = entity.Name;
+            int printed = 0;
+            document.BeginPrint += delegate { printed = 0; };
+            document.PrintPage += delegate(object sender, PrintPageEventArgs e)
+            {
+                int chars, lines;
+                e.Graphics.MeasureString(text.Substring(printed), Font, e.MarginBounds.Size, StringFormat.GenericDefault, out chars, out lines);
+                e.Graphics.DrawString(text.Substring(printed, chars), Font, Brushes.Black, e.MarginBounds, StringFormat.GenericDefault);
+                printed += chars;
+                e.HasMorePages = chars > 0 && printed < text.Length;
+            };
+            return document;
         }
         /// <summary>
         /// 载入广告
@@ -223,7 +264,11 @@ namespace Melsatix.UserControl.CommunicationList
                 {
                     webBrowser_简历.Navigate("about:blank");
                 }
-                webBrowser_简历.Document.OpenNew(true);
+                // Mono's WebBrowser has no Document even after that
+                if (null != webBrowser_简历.Document)
+                {
+                    webBrowser_简历.Document.OpenNew(true);
+                }
                 webBrowser_简历.DocumentText = entity.ResumeFullText;
             }
 
