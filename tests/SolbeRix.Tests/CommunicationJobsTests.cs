@@ -65,12 +65,6 @@ namespace SolbeRix.Tests
             Ui.Pump(200);
         }
 
-        /// <summary>Answers a window from its own message loop, so the windows it opens in turn are answered too.</summary>
-        static Action<Form> Answer(Action<Form> answer)
-        {
-            return form => form.BeginInvoke((Action)(() => answer(form)));
-        }
-
         static bool IsMessageBox(Form form)
         {
             return form.GetType().Name.Contains("MessageBox");
@@ -116,7 +110,7 @@ namespace SolbeRix.Tests
             MelsatixMail window = MainWindowTests.Open();
             List<string> tests = new List<string>();
             // 获取简历 without an account offers the receiving-account wizard; its end page chains the sending one
-            Action<Form> answer = Answer(form =>
+            Action<Form> answer = form =>
             {
                 if (IsMessageBox(form))
                 {
@@ -178,7 +172,7 @@ namespace SolbeRix.Tests
                     Ui.Field<CheckBox>(form, "chxSaveBackup").Checked = false;
                     Click(form, "simpleButton1");
                 }
-            });
+            };
             Ui.Click(window, "barButtonItem_获取简历1", answer);
             AccountEntity receiving = CommUtil.Data.AccountCollection.Cast<AccountEntity>().Single(a => a.EmailType == 0);
             AccountEntity sending = CommUtil.Data.AccountCollection.Cast<AccountEntity>().Single(a => a.EmailType == 1);
@@ -215,7 +209,7 @@ namespace SolbeRix.Tests
             window.gridView_Resume.SelectRow(Enumerable.Range(0, 2).First(row => ((ResumeEntity)window.gridView_Resume.GetRow(row)).Name == resume.Name));
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
             List<string> candidates = new List<string>();
-            Action<Form> answer = Answer(form =>
+            Action<Form> answer = form =>
             {
                 if (form is FrmArrangeInterview)
                 {
@@ -232,7 +226,7 @@ namespace SolbeRix.Tests
                 {
                     SaveAs(form, file);
                 }
-            });
+            };
             Ui.Click(window, "barButtonItem_安排面试", answer);
             InterviewEntity interview = CommUtil.Data.InterviewCollection.Cast<InterviewEntity>().Single();
             Assert.Equal(new[] { "孙七 (未分类简历)" }, candidates);
@@ -280,7 +274,7 @@ namespace SolbeRix.Tests
             window.gridView_Resume.SelectRow(0);
 
             // 邮箱模板: a new template is saved, edited; another one is made and deleted
-            Ui.Click(window, "barButtonItem_邮箱模板", Answer(form =>
+            Ui.Click(window, "barButtonItem_邮箱模板", form =>
             {
                 if (IsMessageBox(form))
                 {
@@ -301,13 +295,13 @@ namespace SolbeRix.Tests
                     Click(form, "btnDelete");
                     form.Close();
                 }
-            }));
+            });
             List<string> names = TemplateBLL.Singleton.Select(new TemplateEntity { TemplateType = 1 }).Cast<TemplateEntity>().Select(t => t.TemplateName).ToList();
             Assert.Single(names, template);
             Assert.DoesNotContain("删除" + template, names);
 
             // each composer is answered: the notice takes the template, the others get an address and a subject
-            Action<Form> answer = Answer(form =>
+            Action<Form> answer = form =>
             {
                 if (IsMessageBox(form))
                 {
@@ -331,7 +325,7 @@ namespace SolbeRix.Tests
                     }
                     Click(form, "btnSend");
                 }
-            });
+            };
             GridViewListContextMenu menu = Ui.Field<GridViewListContextMenu>(window, "resumeListRightMenu");
             Ui.Run(() =>
             {
@@ -379,7 +373,7 @@ namespace SolbeRix.Tests
 
             // 短信模板: new and edit; the edited template stays selected
             TemplateEntity reselected = null;
-            Ui.Click(window, "barButtonItem_短信模板", Answer(form =>
+            Ui.Click(window, "barButtonItem_短信模板", form =>
             {
                 if (IsMessageBox(form))
                 {
@@ -401,7 +395,7 @@ namespace SolbeRix.Tests
                     reselected = list.SelectedItem as TemplateEntity;
                     form.Close();
                 }
-            }));
+            });
             TemplateEntity saved = TemplateBLL.Singleton.Select(new TemplateEntity { TemplateType = 2 }).Cast<TemplateEntity>().Single(t => t.TemplateName == template);
             Assert.Equal(LumisoftHelper.StrFromName + "您好，请明天来面试", saved.TemplateText);
             Assert.Equal(saved.TemplateId, reselected.TemplateId);
@@ -409,16 +403,16 @@ namespace SolbeRix.Tests
             // 短信帐户设置 shows the free messages left
             string left = null;
             CallStandIn("/test/quota?yph=" + Uri.EscapeDataString(new UserInfo().yph) + "&count=0");
-            Ui.Click(window, "barButtonItem_短信帐户设置", Answer(form =>
+            Ui.Click(window, "barButtonItem_短信帐户设置", form =>
             {
                 left = Ui.Field<Control>(form, "lbCount").Text;
                 form.Close();
-            }));
+            });
             Assert.Equal("剩余免费短信: 0 条", left);
 
             // unpaid: the free messages are used up, the program asks to log in; with a quota the send goes through
             string refused = null;
-            Action<Form> answer = Answer(form =>
+            Action<Form> answer = form =>
             {
                 if (IsMessageBox(form))
                 {
@@ -436,7 +430,7 @@ namespace SolbeRix.Tests
                     Raise(list, "OnClick");
                     Click(form, "simpleButton1");
                 }
-            });
+            };
             Ui.Click(window, "barButtonItem_发送短信通知", answer);
             Assert.Equal("您的免费短信已经用完,如果您希望继续使用短信功能请登录", refused);
             CallStandIn("/test/quota?yph=" + Uri.EscapeDataString(new UserInfo().yph) + "&count=1");
@@ -448,7 +442,7 @@ namespace SolbeRix.Tests
             NotifyLogBLL.Singleton.Delete(record);
 
             // 短信模板: the template is deleted
-            Ui.Click(window, "barButtonItem_短信模板", Answer(form =>
+            Ui.Click(window, "barButtonItem_短信模板", form =>
             {
                 if (IsMessageBox(form))
                 {
@@ -461,7 +455,7 @@ namespace SolbeRix.Tests
                     Click(form, "ctlDel");
                     form.Close();
                 }
-            }));
+            });
             Assert.DoesNotContain(template, TemplateBLL.Singleton.Select(new TemplateEntity { TemplateType = 2 }).Cast<TemplateEntity>().Select(t => t.TemplateName));
             Ui.Run(window.Close, form => form.Close());
         }
@@ -482,7 +476,7 @@ namespace SolbeRix.Tests
             window.gridView_Resume.SelectRow(0);
             string warning = null;
             FrmMesSendMes sms = null;
-            Ui.Click(window, "barButtonItem_发送短信通知", Answer(form =>
+            Ui.Click(window, "barButtonItem_发送短信通知", form =>
             {
                 if (IsMessageBox(form))
                 {
@@ -499,7 +493,7 @@ namespace SolbeRix.Tests
                     Set(form, "ctlTmpText", "请明天来面试");
                     Click(form, "simpleButton1");
                 }
-            }));
+            });
             Assert.Equal("余额不足", warning);
             Assert.True(sms.Visible);
             sms.Close();

@@ -62,8 +62,7 @@ namespace SolbeRix.Tests
                 }
                 else
                 {
-                    // after the timer's tick, so that the windows the step opens are answered too
-                    form.BeginInvoke(new MethodInvoker(() => step(form)));
+                    step(form);
                 }
             };
         }

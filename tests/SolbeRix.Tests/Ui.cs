@@ -38,7 +38,8 @@ namespace SolbeRix.Tests
                     if (form.Visible && known.Add(form))
                     {
                         seen.Add(form);
-                        answer(form);
+                        // from the window's own message loop, so the windows the answer opens are answered too
+                        form.BeginInvoke((MethodInvoker)(() => answer(form)));
                     }
                 }
             };
