@@ -9,16 +9,22 @@ namespace SolbeRix.Helper.Properties
     {
         public override object this[string propertyName]
         {
-            get
-            {
-                ClientSettingsSection section = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).GetSection("applicationSettings/" + typeof(Settings).FullName) as ClientSettingsSection;
-                SettingElement element = section == null ? null : section.Settings.Get(propertyName);
-                return element == null ? base[propertyName] : element.Value.ValueXml.InnerText;
-            }
-            set
-            {
-                base[propertyName] = value;
-            }
+            get { return DomainSettings.Value(typeof(Settings), propertyName) ?? base[propertyName]; }
+            set { base[propertyName] = value; }
+        }
+    }
+
+    /// <summary>
+    /// The applicationSettings value of a settings class, read from this domain's own config file;
+    /// null when the file does not set it.
+    /// </summary>
+    public static class DomainSettings
+    {
+        public static string Value(System.Type settings, string propertyName)
+        {
+            ClientSettingsSection section = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).GetSection("applicationSettings/" + settings.FullName) as ClientSettingsSection;
+            SettingElement element = section == null ? null : section.Settings.Get(propertyName);
+            return element == null ? null : element.Value.ValueXml.InnerText;
         }
     }
 }
