@@ -12,10 +12,16 @@ namespace SolbeRix
     {
         private int splashType;
 
+        /// <summary>The text under the title: the program's version (its SolbeRixUpdate.xml) in the About box.</summary>
+        private string text;
+
         public FrmSplash(int type)
         {
             InitializeComponent();
             splashType = type;
+            text = splashType == 1
+                ? string.Format("版本 {0}{1}{1}单击任意处关闭", CommUtil.GetVersion(CommUtil.LocalVersionXML).Version, Environment.NewLine)
+                : "正在启动...";
         }
 
         protected override void OnVisibleChanged(EventArgs e)
@@ -37,9 +43,6 @@ namespace SolbeRix
             {
                 g.DrawString("简历捕快", title, Brushes.SteelBlue, 30, 40);
             }
-            string text = splashType == 1
-                ? string.Format("版本 {0}{1}{1}单击任意处关闭", Application.ProductVersion, Environment.NewLine)
-                : "正在启动...";
             g.DrawString(text, Font, Brushes.DimGray, 34, 110);
         }
     }

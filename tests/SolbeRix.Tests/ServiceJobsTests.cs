@@ -260,6 +260,7 @@ namespace SolbeRix.Tests
             MelsatixMail window = MainWindowTests.Open();
             FrmSplash about = (FrmSplash)Ui.Click(window, "barButtonItem9", form => { }).Single();
             Assert.True(about.Visible);
+            Assert.StartsWith("版本 1.2.0.0", Ui.Field<string>(about, "text"));
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(about, new object[] { EventArgs.Empty });
             Ui.Pump(200);
             Assert.False(about.Visible);
