@@ -331,6 +331,10 @@ namespace SolbeRix
             if (e.ResumeEntity != null && !CommUtil.Data.ResumeCollection.Contains(e.ResumeEntity))
             {
                 CommUtil.Data.ResumeCollection.Add(e.ResumeEntity);
+                // 新职位的简历得到自己的职位文件夹; 重建职位树时暂停事件, 以免简历被显示而成为已读
+                IsPauseAllEvents = true;
+                jobFolder.CreateJobFile(e.ResumeEntity.JobName, JIMAGE.职位文件夹);
+                IsPauseAllEvents = false;
             }
         }
 

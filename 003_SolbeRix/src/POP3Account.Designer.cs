@@ -21,6 +21,7 @@ namespace SolbeRix
             this.btnDelete = new System.Windows.Forms.Button();
             this.btnDefault = new System.Windows.Forms.Button();
             this.btnTest = new System.Windows.Forms.Button();
+            this.chkEnable = new System.Windows.Forms.CheckBox();
             this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -80,6 +81,14 @@ namespace SolbeRix
             this.btnTest.Text = "测试";
             this.btnTest.Click += new System.EventHandler(this.btnTest_Click);
             // 
+            // chkEnable
+            // 
+            this.chkEnable.Location = new System.Drawing.Point(465, 177);
+            this.chkEnable.Name = "chkEnable";
+            this.chkEnable.Size = new System.Drawing.Size(80, 25);
+            this.chkEnable.Text = "是否收取";
+            this.chkEnable.CheckedChanged += new System.EventHandler(this.chkEnable_CheckedChanged);
+            // 
             // btnClose
             // 
             this.btnClose.Location = new System.Drawing.Point(465, 247);
@@ -94,6 +103,7 @@ namespace SolbeRix
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(552, 284);
             this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.chkEnable);
             this.Controls.Add(this.btnTest);
             this.Controls.Add(this.btnDefault);
             this.Controls.Add(this.btnDelete);
@@ -116,6 +126,7 @@ namespace SolbeRix
         private System.Windows.Forms.Button btnDelete;
         private System.Windows.Forms.Button btnDefault;
         private System.Windows.Forms.Button btnTest;
+        private System.Windows.Forms.CheckBox chkEnable;
         private System.Windows.Forms.Button btnClose;
     }
 }

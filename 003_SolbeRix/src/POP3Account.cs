@@ -9,7 +9,8 @@ namespace SolbeRix
     /// <summary>
     /// 邮箱帐户设置: lists the mail accounts of CommUtil.Data.AccountCollection and opens the
     /// account editors (FrmCreateAccount to add one, FrmInAccountUpdate for a résumé mailbox,
-    /// FrmManageAccount for a sending mailbox), deletes, sets the default and tests an account.
+    /// FrmManageAccount for a sending mailbox), deletes, sets the default and tests an account, and
+    /// switches fetching (是否收取) of a résumé mailbox on or off.
     /// </summary>
     public partial class POP3Account : XtraForm, IControl
     {
@@ -48,6 +49,15 @@ namespace SolbeRix
         private void SetEnabled()
         {
             btnEdit.Enabled = btnDelete.Enabled = btnDefault.Enabled = btnTest.Enabled = SelectedAccount != null;
+            // 是否收取 belongs to a résumé mailbox only
+            chkEnable.Enabled = SelectedAccount != null && SelectedAccount.EmailType != (int)AccountType.SendEmail;
+            chkEnable.Checked = chkEnable.Enabled && SelectedAccount.IsEnable;
+        }
+
+        private void chkEnable_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chkEnable.Enabled)
+                SelectedAccount.IsEnable = chkEnable.Checked;
         }
 
         private void listAccount_SelectedIndexChanged(object sender, EventArgs e)
@@ -57,7 +67,7 @@ namespace SolbeRix
 
         private void btnNew_Click(object sender, EventArgs e)
         {
-            FrmCreateAccount frm = new FrmCreateAccount();
+            FrmCreateAccount frm = new FrmCreateAccount() { AccountOperatorType = OperationType.New };
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog(this);
             LoadAccounts();
