@@ -131,10 +131,10 @@ namespace SolbeRix.Tests
                 AccountId = 94, EmailType = 1, IsDefault = true, DisplayName = User, Username = User, Password = "secret",
                 SMTPAddress = Host, SMTPPort = 12525, IsMyServerAuthentication = true
             });
-            // the first start loads the shipped templates (from a copy, so the shipped file stays unused)
+            // the first start loads the shipped templates (from a copy not yet loaded, so the shipped file stays as it is)
             string shipped = CommUtil.TempleteXML;
             string copy = Path.GetTempFileName();
-            File.Copy(shipped, copy, true);
+            File.WriteAllText(copy, File.ReadAllText(shipped).Replace("value=\"false\"", "value=\"true\""));
             int last = TemplateBLL.Singleton.Select(new TemplateEntity()).Cast<TemplateEntity>().Select(t => t.TemplateId).DefaultIfEmpty(0).Max();
             CommUtil.TempleteXML = copy;
             string subject = "模板" + Guid.NewGuid().ToString("N");
