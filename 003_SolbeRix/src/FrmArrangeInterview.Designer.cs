@@ -31,6 +31,8 @@ namespace SolbeRix
             this.txtDescription = new System.Windows.Forms.TextBox();
             this.labelResult = new System.Windows.Forms.Label();
             this.cmbResult = new System.Windows.Forms.ComboBox();
+            this.labelRemark = new System.Windows.Forms.Label();
+            this.txtRemark = new System.Windows.Forms.TextBox();
             this.chkReminder = new System.Windows.Forms.CheckBox();
             this.numRemind = new System.Windows.Forms.NumericUpDown();
             this.btnOK = new System.Windows.Forms.Button();
@@ -149,16 +151,30 @@ namespace SolbeRix
             this.cmbResult.Name = "cmbResult";
             this.cmbResult.Size = new System.Drawing.Size(160, 22);
             // 
+            // labelRemark
+            // 
+            this.labelRemark.AutoSize = true;
+            this.labelRemark.Location = new System.Drawing.Point(12, 365);
+            this.labelRemark.Name = "labelRemark";
+            this.labelRemark.Text = "面试情况记录:";
+            // 
+            // txtRemark
+            // 
+            this.txtRemark.Location = new System.Drawing.Point(90, 362);
+            this.txtRemark.Multiline = true;
+            this.txtRemark.Name = "txtRemark";
+            this.txtRemark.Size = new System.Drawing.Size(330, 60);
+            // 
             // chkReminder
             // 
             this.chkReminder.AutoSize = true;
-            this.chkReminder.Location = new System.Drawing.Point(12, 365);
+            this.chkReminder.Location = new System.Drawing.Point(12, 435);
             this.chkReminder.Name = "chkReminder";
             this.chkReminder.Text = "提前提醒(分钟):";
             // 
             // numRemind
             // 
-            this.numRemind.Location = new System.Drawing.Point(150, 363);
+            this.numRemind.Location = new System.Drawing.Point(150, 433);
             this.numRemind.Maximum = new decimal(new int[] { 1440, 0, 0, 0 });
             this.numRemind.Name = "numRemind";
             this.numRemind.Size = new System.Drawing.Size(70, 22);
@@ -166,7 +182,7 @@ namespace SolbeRix
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(264, 400);
+            this.btnOK.Location = new System.Drawing.Point(264, 470);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 25);
             this.btnOK.Text = "确定";
@@ -174,7 +190,7 @@ namespace SolbeRix
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(345, 400);
+            this.btnCancel.Location = new System.Drawing.Point(345, 470);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 25);
             this.btnCancel.Text = "取消";
@@ -184,11 +200,13 @@ namespace SolbeRix
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(436, 440);
+            this.ClientSize = new System.Drawing.Size(436, 510);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.numRemind);
             this.Controls.Add(this.chkReminder);
+            this.Controls.Add(this.txtRemark);
+            this.Controls.Add(this.labelRemark);
             this.Controls.Add(this.cmbResult);
             this.Controls.Add(this.labelResult);
             this.Controls.Add(this.txtDescription);
@@ -231,6 +249,8 @@ namespace SolbeRix
         private System.Windows.Forms.TextBox txtDescription;
         private System.Windows.Forms.Label labelResult;
         private System.Windows.Forms.ComboBox cmbResult;
+        private System.Windows.Forms.Label labelRemark;
+        private System.Windows.Forms.TextBox txtRemark;
         private System.Windows.Forms.CheckBox chkReminder;
         private System.Windows.Forms.NumericUpDown numRemind;
         private System.Windows.Forms.Button btnOK;

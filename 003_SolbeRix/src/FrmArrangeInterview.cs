@@ -67,6 +67,7 @@ namespace SolbeRix
                 txtSubject.Text = editInterview.Subject;
                 txtDescription.Text = editInterview.Description;
                 cmbResult.Text = editInterview.Result;
+                txtRemark.Text = editInterview.Remark;
                 chkReminder.Checked = editInterview.HasReminder;
                 if (editInterview.HasReminder)
                     numRemind.Value = Math.Min(editInterview.TimeBeforeStart, (int)numRemind.Maximum);
@@ -149,6 +150,7 @@ namespace SolbeRix
             interview.Subject = txtSubject.Text.Trim();
             interview.Description = txtDescription.Text;
             interview.Result = cmbResult.Text;
+            interview.Remark = txtRemark.Text;
             interview.HasReminder = chkReminder.Checked;
             interview.TimeBeforeStart = chkReminder.Checked ? (int)numRemind.Value : 0;
         }
@@ -157,6 +159,7 @@ namespace SolbeRix
         {
             apt.Start = interview.Start;
             apt.End = interview.End;
+            apt.Subject = string.Format("{0} {1}", interview.Interviewee, interview.Subject);
             apt.CustomFields["InterviewEntity"] = interview;
             apt.CustomFields["ResumeEntity"] = interview.RelatedResume;
             apt.CustomFields["id"] = interview.InterviewId;

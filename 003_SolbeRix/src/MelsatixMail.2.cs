@@ -326,6 +326,8 @@ namespace SolbeRix
             ucshedulerObj.schedulerControl.Start = DateTime.Now;
             // Preselects 11:00–12:00 today in the month view, with no resource.
             ucshedulerObj.schedulerControl.ActiveView.SetSelection(new DevExpress.XtraScheduler.TimeInterval(DateTime.Today.Date.AddHours(11), TimeSpan.FromHours(1)), DevExpress.XtraScheduler.Resource.Empty);
+            // The 日/周/月 chooser switches the calendar's view.
+            ctldateview.SelectedIndexChanged += delegate { bingView(); };
         }
         #endregion
 
@@ -831,6 +833,12 @@ namespace SolbeRix
         public void PerformFocusedRowChanged()
         {
             this.resumeList.PerformFocusedRowChanged();
+            // The interview list, when it is the view, shows the change and keeps its toolbar.
+            if (this.splitContainerControl1.Panel2.Controls.Contains(XtraUserControlInterview))
+            {
+                XtraUserControlInterview.RefreshData();
+                LoadMenuButtonType(ViewState.View, MenuButtonType.Mail);
+            }
         }
 
         #endregion

@@ -90,8 +90,8 @@ namespace SolbeRix
             XtraUserControlInterview.FrmParent = this;
             this.splitContainerControl1.Panel2.Controls.Add(XtraUserControlInterview);
             XtraUserControlInterview.RefreshData();
-            // Runs after RefreshData so the newly shown list starts with no interviews selected.
-            XtraUserControlInterview.SharedCollection.Clear();
+            // Runs after RefreshData so the newly shown list starts with no interviews selected or ticked.
+            XtraUserControlInterview.ClearSelected();
 
             LoadMenuButtonType(SolbeRix.Helper.ViewState.View, SolbeRix.Helper.MenuButtonType.Mail);
             CurViewState = SolbeRix.Helper.ViewState.View;

@@ -281,7 +281,7 @@ namespace SolbeRix
 
         private void barButtonItem_打印报表_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Print();
+            IPrintableControl.PerformPrint();
         }
 
         private void barButtonItem_注册_ItemClick(object sender, ItemClickEventArgs e)

@@ -28,6 +28,7 @@ namespace SolbeRix.uc
             this.schedulerControl.Size = new System.Drawing.Size(600, 400);
             this.schedulerControl.Storage = this.schedulerStorage;
             this.schedulerControl.TabIndex = 0;
+            this.schedulerControl.EditAppointmentFormShowing += new DevExpress.XtraScheduler.AppointmentFormEventHandler(this.schedulerControl_EditAppointmentFormShowing);
             // 
             // ucScheduler
             // 

@@ -53,6 +53,7 @@ namespace SolbeRix.uc
                 Appointment apt = schedulerStorage.CreateAppointment(AppointmentType.Normal);
                 apt.Start = interview.Start;
                 apt.End = interview.End;
+                apt.Subject = string.Format("{0} {1}", interview.Interviewee, interview.Subject);
                 apt.AllDay = interview.AllDay;
                 apt.HasReminder = interview.HasReminder;
                 apt.CustomFields["InterviewEntity"] = interview;
@@ -70,6 +71,18 @@ namespace SolbeRix.uc
             if (ISchedulerHelper != null)
             {
                 ISchedulerHelper.OpenArrangeInterviewWindow(apt.Start, null, OperationType.New);
+            }
+        }
+
+        /// <summary>
+        /// A double click on an entry opens its interview for editing, as the interview list does.
+        /// </summary>
+        private void schedulerControl_EditAppointmentFormShowing(object sender, AppointmentFormEventArgs e)
+        {
+            InterviewEntity interview = e.Appointment.CustomFields["InterviewEntity"] as InterviewEntity;
+            if (ISchedulerHelper != null)
+            {
+                ISchedulerHelper.OpenArrangeInterviewWindows(interview.Start, new AppMother { SharedAppointment = e.Appointment }, OperationType.修改, interview.InterviewId);
             }
         }
 

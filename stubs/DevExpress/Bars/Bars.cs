@@ -149,6 +149,11 @@ namespace DevExpress.XtraBars
             view.Name = Name;
             view.Enabled = enabled;
             view.Available = visibility != BarItemVisibility.Never;
+            if (view.Owner != null)
+            {
+                // the strip places an item that turns available only in its next layout
+                view.Owner.PerformLayout();
+            }
             view.ToolTipText = superTip != null ? superTip.Text : caption;
             Image image = null;
             BarManager manager = Manager ?? (view.Tag is BarItemLink ? ((BarItemLink)view.Tag).Manager : null);

@@ -69,6 +69,7 @@ namespace DevExpress.XtraScheduler
         internal AppointmentType Type { get; private set; }
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
+        public string Subject { get; set; }
         public bool AllDay { get; set; }
         public bool HasReminder { get; set; }
         public ReminderCollection Reminders { get; } = new ReminderCollection();
@@ -204,9 +205,22 @@ namespace DevExpress.XtraScheduler
         }
     }
 
+    public class AppointmentFormEventArgs : EventArgs
+    {
+        public AppointmentFormEventArgs(Appointment appointment)
+        {
+            Appointment = appointment;
+        }
+
+        public Appointment Appointment { get; private set; }
+    }
+
+    public delegate void AppointmentFormEventHandler(object sender, AppointmentFormEventArgs e);
+
     /// <summary>
     /// Lists the appointments of its storage that fall in the shown period (the day, week or month
-    /// of Start), one line each with their times.
+    /// of Start), one line each with their times and subject; a double click on a line raises
+    /// EditAppointmentFormShowing for its appointment.
     /// </summary>
     public class SchedulerControl : Control
     {
@@ -220,6 +234,8 @@ namespace DevExpress.XtraScheduler
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
         }
+
+        public event AppointmentFormEventHandler EditAppointmentFormShowing;
 
         public SchedulerViewBase ActiveView { get; private set; }
 
@@ -303,8 +319,20 @@ namespace DevExpress.XtraScheduler
                 string line = appointment.AllDay
                     ? appointment.Start.ToString("yyyy-MM-dd")
                     : appointment.Start.ToString("yyyy-MM-dd HH:mm") + " - " + appointment.End.ToString("HH:mm");
-                e.Graphics.DrawString(line, Font, Brushes.Black, 8, y);
+                e.Graphics.DrawString(line + "  " + appointment.Subject, Font, Brushes.Black, 8, y);
                 y += Font.Height + 2;
+            }
+        }
+
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            int top = 8 + Font.Height;
+            List<Appointment> visible = VisibleAppointments;
+            int index = (e.Y - top) / (Font.Height + 2);
+            if (e.Y >= top && index < visible.Count && EditAppointmentFormShowing != null)
+            {
+                EditAppointmentFormShowing(this, new AppointmentFormEventArgs(visible[index]));
             }
         }
     }
