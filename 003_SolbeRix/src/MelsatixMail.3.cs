@@ -574,7 +574,7 @@ namespace SolbeRix
                 }
                 FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                 folderBrowserDialog.Description = "请选择目标文件夹";
-                folderBrowserDialog.RootFolder = Environment.SpecialFolder.DesktopDirectory;
+                folderBrowserDialog.RootFolder = Environment.SpecialFolder.MyComputer;
                 if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
                 {
                     return;
@@ -646,7 +646,7 @@ namespace SolbeRix
                 }
                 FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                 folderBrowserDialog.Description = "请选择目标文件夹";
-                folderBrowserDialog.RootFolder = Environment.SpecialFolder.DesktopDirectory;
+                folderBrowserDialog.RootFolder = Environment.SpecialFolder.MyComputer;
                 if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
                 {
                     return;

@@ -171,8 +171,9 @@ namespace SolbeRix
 
         private void barButtonItem_新建页签_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // 选中"+"页签即新建页签
+            // 选中"+"页签即新建页签; 打开本菜单的右击已置 IsButtonRight, 须先清除
             XtraTabControl tabs = xtraTabControl_Resume;
+            resumeList.IsButtonRight = false;
             tabs.SelectedTabPage = tabs.TabPages[tabs.TabPages.Count - 1];
         }
 
@@ -205,6 +206,7 @@ namespace SolbeRix
             string old = page.Text;
             page.Text = name;
             resumeList.LoadLayout(old, name);
+            dynamicMenuHelper.Rename(old, name);
             foreach (ResumeEntity resume in CommUtil.Data.ResumeCollection)
             {
                 if (resume.PhaseName == old) resume.PhaseName = name;
@@ -224,6 +226,7 @@ namespace SolbeRix
             resumeList.LoadLayout(title, FileShare.Delete);
             resumeList.ShowAddPhase(imageIndex);
             resumeList.CurrentPhaseCount--;
+            dynamicMenuHelper.Remove(title, popupMenu_转移至, popupMenu_简历列表);
             foreach (ResumeEntity resume in CommUtil.Data.ResumeCollection)
             {
                 if (resume.PhaseName == title) resume.PhaseName = TABENUM.未筛选;
@@ -250,6 +253,9 @@ namespace SolbeRix
 
         private void barButtonItem_清空已删除简历_ItemClick(object sender, ItemClickEventArgs e)
         {
+            // 只清空已删除简历(在此删除即彻底删除), 先询问
+            if (treeList_Folder.FocusedNode == null || treeList_Folder.FocusedNode.ImageIndex != JIMAGE.已删除简历) return;
+            if (DialogResult.OK != MessageBox.Show(this, "确定清空已删除简历?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question)) return;
             gridView_Resume.SelectAll();
             DeleteResume();
         }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 
@@ -28,6 +29,31 @@ namespace SolbeRix.Helper.Control
                 transferMenu.ItemLinks.Add(item);
             if (resumeListMenu != null)
                 resumeListMenu.ItemLinks.Add(item);
+        }
+
+        /// <summary>A renamed phase tab keeps its item under the new name.</summary>
+        public void Rename(string oldTitle, string newTitle)
+        {
+            foreach (BarButtonItem item in items)
+            {
+                if (item.Caption == oldTitle)
+                    item.Caption = item.Name = newTitle;
+            }
+        }
+
+        /// <summary>A deleted phase tab's item leaves both popups.</summary>
+        public void Remove(string title, PopupMenu transferMenu, PopupMenu resumeListMenu)
+        {
+            BarButtonItem item = items.Find(i => i.Caption == title);
+            if (item == null)
+                return;
+            items.Remove(item);
+            foreach (PopupMenu menu in new PopupMenu[] { transferMenu, resumeListMenu })
+            {
+                BarItemLink link = menu == null ? null : menu.ItemLinks.FirstOrDefault(l => l.Item == item);
+                if (link != null)
+                    menu.ItemLinks.Remove(link);
+            }
         }
 
         public void HideDynamicMenuItem(RibbonControl ribbon, PopupMenu transferMenu, PopupMenu resumeListMenu)

@@ -50,6 +50,22 @@ namespace DevExpress.XtraGrid
             Grid.MouseDown += (s, e) => OnMouseDown(e);
             Grid.MouseMove += (s, e) => OnMouseMove(e);
             Grid.MouseUp += (s, e) => OnMouseUp(e);
+            // a click on the current cell opens its editor at once; a right-click there is the row's, not the text box's
+            Grid.EditingControlShowing += (s, e) =>
+            {
+                e.Control.MouseDown -= Editor_MouseDown;
+                e.Control.MouseDown += Editor_MouseDown;
+            };
+        }
+
+        private void Editor_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                Point point = Grid.PointToClient(((Control)sender).PointToScreen(e.Location));
+                Grid.EndEdit();
+                OnMouseDown(new MouseEventArgs(e.Button, e.Clicks, point.X, point.Y, e.Delta));
+            }
         }
 
         internal DataGridView Grid { get; }

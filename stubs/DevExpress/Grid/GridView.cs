@@ -879,6 +879,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 value = property.Converter.ConvertFrom(value);
             }
+            // the grid pushes the editor's value whenever an edit ends, also when nothing was changed
+            if (Equals(property.GetValue(row), value))
+            {
+                return;
+            }
             property.SetValue(row, value);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value));
             RowUpdated?.Invoke(this, new RowObjectEventArgs(e.RowIndex, row));
