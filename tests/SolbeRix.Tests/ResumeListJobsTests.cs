@@ -12,7 +12,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>Issue 15: the bin, the tab menu, the bin's layout and the grid, from the main window.</summary>
+    /// <summary>Issue 15: the bin, the tab menu, the bin's layout, the grid's editor and the export picker, from the main window.</summary>
     [Collection("WinForms")]
     public class ResumeListJobsTests
     {
@@ -69,15 +69,19 @@ namespace SolbeRix.Tests
             MainWindowTests.Focus(window, "未分类简历");
             XtraTabControl tabs = window.xtraTabControl_Resume;
             int count = tabs.TabPages.Count;
+            DataGridView grid = (DataGridView)window.gridControl_Resume.Controls[0];
+            // a cell's editor is open while the new tab's layout clears and refills the grid's columns
+            Ui.Click(window, "barButtonItem_简历管理编辑", form => form.Close());
+            Assert.True(grid.IsCurrentCellInEditMode);
             // the tab header's right-click opens the tab menu; 新建页签 there adds a tab as "+" does
             Ui.Run(() => Raise(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)), form => form.Close());
             Ui.Field<PopupMenu>(window, "popupMenu_页签管理").HidePopup();
             Ui.Click(window, "barButtonItem_新建页签", form => form.Close());
             Assert.Equal(count + 1, tabs.TabPages.Count);
             Assert.Equal("新建页签1", tabs.SelectedTabPage.Text);
+            Assert.Equal(window.gridView_Resume.Columns.Count(c => c.VisibleIndex >= 0), grid.ColumnCount);
 
             PopupMenu rowMenu = Ui.Field<PopupMenu>(window, "popupMenu_简历列表");
-            DataGridView grid = (DataGridView)window.gridControl_Resume.Controls[0];
             Func<string> phaseCell = () =>
             {
                 tabs.SelectedTabPageIndex = 0;

@@ -737,6 +737,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             DataGridView g = grid.Grid;
             syncing = true;
+            // Mono's grid moves a current cell off the rows the clear removes, and fails on them: the edit ends and no cell is current first
+            g.EndEdit();
+            g.CurrentCell = null;
             g.Columns.Clear();
             foreach (GridColumn column in VisibleColumns)
             {
