@@ -737,6 +737,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             DataGridView g = grid.Grid;
             syncing = true;
+            // Mono's grid moves a current cell off the rows the clear removes, and fails on them: the edit ends and no cell is current first
+            g.EndEdit();
+            g.CurrentCell = null;
             g.Columns.Clear();
             foreach (GridColumn column in VisibleColumns)
             {
@@ -878,6 +881,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (value != null && !property.PropertyType.IsInstanceOfType(value))
             {
                 value = property.Converter.ConvertFrom(value);
+            }
+            // the grid pushes the editor's value whenever an edit ends, also when nothing was changed
+            if (Equals(property.GetValue(row), value))
+            {
+                return;
             }
             property.SetValue(row, value);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value));
