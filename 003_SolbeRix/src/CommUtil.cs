@@ -1620,6 +1620,10 @@ namespace SolbeRix
                     FrmAutomaticUpdate frm = new FrmAutomaticUpdate();
                     frm.StartPosition = FormStartPosition.CenterParent;
                     frm.ShowDialog();
+                    // ShowDialog leaves its WindowsFormsSynchronizationContext on this thread-pool
+                    // thread under Mono; web requests whose continuations later run here would post
+                    // them to it and hang until their timeout.
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(null);
                 }
             }
             catch (Exception ex)
@@ -1689,7 +1693,7 @@ namespace SolbeRix
 
         public static bool CompareVersion(VersionEntity localVersion, VersionEntity remoteVersion)
         {
-            return new Version(remoteVersion.Version) > new Version(localVersion.Version);
+            return remoteVersion != null && new Version(remoteVersion.Version) > new Version(localVersion.Version);
         }
         #endregion
 

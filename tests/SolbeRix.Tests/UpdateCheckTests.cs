@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SolbeRix.Library.Entity;
+using Xunit;
+
+namespace SolbeRix.Tests
+{
+    /// <summary>帮助 ▸ 检查新版本 after the start's own check, and when the version file can't be read (issue 16, item 1).</summary>
+    [Collection("WinForms")]
+    public class UpdateCheckTests
+    {
+        [Fact]
+        public void TheStartsUpdateWindowLeavesNoWindowContextOnThePoolThreadThatShowedIt()
+        {
+            // a window context left on a pool thread took the continuations of later web requests
+            // that ran there, and 检查新版本 waited for its 100 s timeout
+            string newer = Path.GetTempFileName(), versionXml = CommUtil.RemoteVersionXML;
+            File.WriteAllText(newer, "<update><version>1.10.0.0</version><info>新版本说明</info></update>");
+            CommUtil.RemoteVersionXML = newer;
+            Thread shownOn = null;
+            MelsatixMail window = null;
+            try
+            {
+                Ui.Run(() => window = MainWindowTests.Open(), form =>
+                {
+                    if (form is FrmAutomaticUpdate)
+                    {
+                        shownOn = Thread.CurrentThread;
+                        form.Close();
+                    }
+                });
+            }
+            finally
+            {
+                CommUtil.RemoteVersionXML = versionXml;
+                File.Delete(newer);
+            }
+            Assert.NotNull(shownOn);
+            Ui.Pump(300);
+            bool found = false;
+            SynchronizationContext left = null;
+            for (int i = 0; i < 40; i++)
+            {
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    if (Thread.CurrentThread == shownOn)
+                    {
+                        left = SynchronizationContext.Current;
+                        found = true;
+                    }
+                    Thread.Sleep(50);
+                });
+            }
+            Ui.Pump(1500);
+            Assert.True(found);
+            Assert.Null(left);
+            Ui.Run(window.Close, form => form.Close());
+        }
+
+        [Fact]
+        public void CheckForANewVersionSaysSoWhenTheVersionFileCannotBeRead()
+        {
+            Assert.False(CommUtil.CompareVersion(new VersionEntity { Version = "1.2.0.0" }, null));
+            MelsatixMail window = MainWindowTests.Open();
+            string versionXml = CommUtil.RemoteVersionXML, message = null;
+            CommUtil.RemoteVersionXML = "http://127.0.0.1:18080/update/missing.xml";
+            try
+            {
+                Ui.Click(window, "barButtonItem_检查新版本", form =>
+                {
+                    message = string.Join(" ", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form)));
+                    form.Close();
+                });
+            }
+            finally
+            {
+                CommUtil.RemoteVersionXML = versionXml;
+            }
+            Assert.Contains("无法获取新版本信息", message);
+            Ui.Run(window.Close, form => form.Close());
+        }
+    }
+}
