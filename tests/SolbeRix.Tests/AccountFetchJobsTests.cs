@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using MailKit.Net.Pop3;
 using MailKit.Net.Smtp;
 using MailKit.Security;
 using MimeKit;
@@ -28,28 +27,6 @@ namespace SolbeRix.Tests
                 form.DialogResult = DialogResult.OK;
         }
 
-        /// <summary>Removes the mails of the mailbox whose subject starts with the given text and returns them.</summary>
-        static List<MimeMessage> Take(string subject)
-        {
-            List<MimeMessage> taken = new List<MimeMessage>();
-            using (Pop3Client pop = new Pop3Client())
-            {
-                pop.Connect(Host, 11110, SecureSocketOptions.None);
-                pop.Authenticate(User, "secret");
-                for (int i = 0; i < pop.Count; i++)
-                {
-                    MimeMessage mail = pop.GetMessage(i);
-                    if (mail.Subject != null && mail.Subject.StartsWith(subject))
-                    {
-                        taken.Add(mail);
-                        pop.DeleteMessage(i);
-                    }
-                }
-                pop.Disconnect(true);
-            }
-            return taken;
-        }
-
         [Fact]
         public void AddedAccountIsKeptAndOnlySwitchedOnMailboxesAreFetchedIntoTheirJobFolder()
         {
@@ -60,6 +37,7 @@ namespace SolbeRix.Tests
                 AccountId = 93, EmailType = 0, IsEnable = false, DisplayName = User, Username = User, Password = "secret",
                 POP3Address = Host, POP3Port = 11110
             });
+            HashSet<string> mails = CommunicationJobsTests.MailboxUids();
             string subject = "(Zhaopin.com) 应聘 测试工程师(上海)-周雅琴";
             MimeMessage mail = new MimeMessage();
             mail.From.Add(new MailboxAddress("智联招聘", "noreply@zhaopin.com"));
@@ -118,7 +96,7 @@ namespace SolbeRix.Tests
             }
             finally
             {
-                Take(subject);
+                CommunicationJobsTests.CleanMailbox(mails);
             }
         }
 
@@ -138,6 +116,7 @@ namespace SolbeRix.Tests
             int last = TemplateBLL.Singleton.Select(new TemplateEntity()).Cast<TemplateEntity>().Select(t => t.TemplateId).DefaultIfEmpty(0).Max();
             CommUtil.TempleteXML = copy;
             string subject = "模板" + Guid.NewGuid().ToString("N");
+            HashSet<string> mails = CommunicationJobsTests.MailboxUids();
             try
             {
                 CommUtil.LoadDefaultTemplate();
@@ -153,7 +132,7 @@ namespace SolbeRix.Tests
                     }
                     Answer(form);
                 });
-                string html = Assert.Single(Take(subject)).HtmlBody;
+                string html = Assert.Single(CommunicationJobsTests.CleanMailbox(mails)).HtmlBody;
                 Assert.Matches("您好：\\s*<br/>\\s*感谢您应聘", html);
                 Assert.DoesNotContain("&lt;", html);
                 Ui.Run(window.Close, form => form.Close());

@@ -71,7 +71,7 @@ namespace SolbeRix.Tests
         }
 
         /// <summary>The mails in the mailbox now (by UIDL); CleanMailbox removes and returns every other one.</summary>
-        static HashSet<string> MailboxUids()
+        internal static HashSet<string> MailboxUids()
         {
             using (Pop3Client pop = new Pop3Client())
             {
@@ -83,7 +83,7 @@ namespace SolbeRix.Tests
             }
         }
 
-        static List<MimeKit.MimeMessage> CleanMailbox(HashSet<string> before)
+        internal static List<MimeKit.MimeMessage> CleanMailbox(HashSet<string> before)
         {
             List<MimeKit.MimeMessage> added = new List<MimeKit.MimeMessage>();
             using (Pop3Client pop = new Pop3Client())
