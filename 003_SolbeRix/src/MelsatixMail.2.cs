@@ -833,10 +833,13 @@ namespace SolbeRix
         public void PerformFocusedRowChanged()
         {
             this.resumeList.PerformFocusedRowChanged();
-            // The interview list, when it is the view, shows the change and keeps its toolbar.
+            // The interview list, when it is the view, shows the change; it and the calendar keep their toolbar.
             if (this.splitContainerControl1.Panel2.Controls.Contains(XtraUserControlInterview))
             {
                 XtraUserControlInterview.RefreshData();
+            }
+            if (CurViewState == ViewState.View)
+            {
                 LoadMenuButtonType(ViewState.View, MenuButtonType.Mail);
             }
         }

@@ -200,9 +200,8 @@ namespace SolbeRix
             frm.SharedAppointment = app;
 
             frm.StartPosition = FormStartPosition.Manual;
-            // Centred horizontally on this form's width and placed one full dialog height above
-            // its vertical middle; for a 1000x800 form and a 400x300 dialog this gives (300, 100).
-            frm.Location = new Point(this.Width / 2 - frm.Width / 2, this.Height / 2 - frm.Height);
+            // Centred on this form: for a 1000x800 form at (0, 0) and a 400x300 dialog this gives (300, 250).
+            frm.Location = new Point(this.Left + this.Width / 2 - frm.Width / 2, this.Top + this.Height / 2 - frm.Height / 2);
             // Modeless and owned by this form, so the dialog stays above it without blocking it.
             frm.Show(this);
             Log.Experienced(Helper.ExperiencedOperationType.MailCreateArrange);
@@ -287,7 +286,7 @@ namespace SolbeRix
             frm.SharedAppointment = app.SharedAppointment;
             frm.StartPosition = FormStartPosition.Manual;
 
-            frm.Location = new Point(this.Width / 2 - frm.Width / 2, this.Height / 2 - frm.Height);
+            frm.Location = new Point(this.Left + this.Width / 2 - frm.Width / 2, this.Top + this.Height / 2 - frm.Height / 2);
 
             // The reminder checkbox reflects whether the edited appointment already has a
             // reminder.

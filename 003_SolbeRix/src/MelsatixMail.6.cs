@@ -65,6 +65,7 @@ namespace SolbeRix
                 this.splitContainerControl1.Panel2.Controls.Clear();
                 this.splitContainerControl1.Panel2.Controls.Add(resumeList);
                 CurViewState = ViewState.简历管理;
+                IPrintableControl = resumeList;
                 LoadMenuButtonType(ViewState.简历管理, MenuButtonType.无);
                 if (treeList_Folder != null && treeList_Folder.FocusedNode != null)
                 {

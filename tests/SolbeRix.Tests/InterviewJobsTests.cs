@@ -13,8 +13,8 @@ using Xunit;
 namespace SolbeRix.Tests
 {
     /// <summary>
-    /// Issue 14 from the main window: the interview list's ticks and toolbar, the interview record,
-    /// the calendar's text, view chooser and double click, and 打印报表.
+    /// Issues 14 and 20 from the main window: the interview list's ticks and toolbar, the interview record,
+    /// the calendar's text, view chooser, double click and toolbar, the arrangement window's place, and 打印报表.
     /// </summary>
     [Collection("WinForms")]
     public class InterviewJobsTests
@@ -84,12 +84,16 @@ namespace SolbeRix.Tests
 
             SchedulerControl calendar = window.SchedulerControl;
             string title = null;
+            bool centred = false;
             Ui.Run(() => typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(calendar, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 20, 10 + calendar.Font.Height, 0) }), form =>
             {
                 title = form.Text;
+                centred = form.Top >= window.Top && form.Top + form.Height / 2 == window.Top + window.Height / 2;
                 Arrange(form, "会客室", "");
             });
-            Assert.Equal(new object[] { "修改面试安排", "会客室" }, new object[] { title, CommUtil.Data.InterviewCollection[0].Location });
+            Assert.Equal(new object[] { "修改面试安排", "会客室", true }, new object[] { title, CommUtil.Data.InterviewCollection[0].Location, centred });
+            // the calendar keeps the interview toolbar after the edit
+            Assert.True(Shown(window, "barButtonItem_删除面试") && !Shown(window, "barButtonItem_安排面试"));
             Ui.Run(window.Close, form => form.Close());
         }
 
@@ -118,6 +122,9 @@ namespace SolbeRix.Tests
                     form.DialogResult = DialogResult.OK;
             });
             Assert.Contains(seen, form => form is PrintPreviewDialog);
+            // back in the résumé view, 打印 prints the résumé list again
+            nav.ActiveGroup = Ui.Field<NavBarGroup>(window, "navBarGroup_简历");
+            Assert.Same(Ui.Field<object>(window, "resumeList"), window.IPrintableControl);
             Ui.Run(window.Close, form => form.Close());
         }
     }
