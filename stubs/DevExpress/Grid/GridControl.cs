@@ -32,7 +32,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new GridBox
             {
                 Dock = DockStyle.Fill,
                 VirtualMode = true,
@@ -69,6 +69,31 @@ namespace DevExpress.XtraGrid
         }
 
         internal DataGridView Grid { get; }
+
+        /// <summary>Mono's grid begins an edit on a right-click of the current cell too; here only the left button edits.</summary>
+        private class GridBox : DataGridView
+        {
+            private bool rightButton;
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                rightButton = e.Button == MouseButtons.Right;
+                try
+                {
+                    base.OnMouseDown(e);
+                }
+                finally
+                {
+                    rightButton = false;
+                }
+            }
+
+            protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+            {
+                e.Cancel |= rightButton;
+                base.OnCellBeginEdit(e);
+            }
+        }
 
         public object DataSource
         {

@@ -496,6 +496,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Reads the data source again, applies the filter and sort, and keeps focus and selection on the same row objects.</summary>
         public void RefreshData()
         {
+            // an open edit ends on the row it began on, before another row object may take that row's place
+            grid?.Grid.EndEdit();
             object focusedRow = GetRow(focused);
             int oldCount = rows.Count;
             List<object> all = new List<object>();
@@ -532,7 +534,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (newFocus != focused || !ReferenceEquals(GetRow(newFocus), focusedRow))
             {
-                SetFocus(newFocus, OptionsSelection.MultiSelect && selected.Count == 0);
+                SetFocus(newFocus, OptionsSelection.MultiSelect && selected.Count == 0, focusedRow);
             }
             else
             {
@@ -700,6 +702,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void SetFocus(int handle, bool selectOnly)
         {
+            SetFocus(handle, selectOnly, GetRow(focused));
+        }
+
+        /// <summary>Focuses a row; the change is raised when the row number or the row object shown there changes.</summary>
+        private void SetFocus(int handle, bool selectOnly, object previousRow)
+        {
             if (handle != GridControl.InvalidRowHandle && !IsValid(handle))
             {
                 return;
@@ -717,7 +725,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 selectionChanged = true;
             }
             PushSelection();
-            if (previous != handle)
+            if (previous != handle || !ReferenceEquals(previousRow, GetRow(handle)))
             {
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
             }
