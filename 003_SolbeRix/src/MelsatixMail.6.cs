@@ -212,6 +212,7 @@ namespace SolbeRix
                 if (resume.PhaseName == old) resume.PhaseName = name;
             }
             LoadMenu();
+            PerformGridFilter();
         }
 
         private void barButtonItem_删除页签_ItemClick(object sender, ItemClickEventArgs e)

@@ -84,8 +84,6 @@ namespace SolbeRix.Tests
             PopupMenu rowMenu = Ui.Field<PopupMenu>(window, "popupMenu_简历列表");
             Func<string> phaseCell = () =>
             {
-                tabs.SelectedTabPageIndex = 0;
-                Ui.Pump(300);
                 DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "阶段");
                 return Convert.ToString(grid[column.Index, 0].FormattedValue);
             };
@@ -100,6 +98,7 @@ namespace SolbeRix.Tests
             Assert.Equal("初试", resume.PhaseName);
             Assert.Contains("初试", rowMenu.ItemLinks.Select(link => link.Item.Caption));
             Assert.DoesNotContain("新建页签1", rowMenu.ItemLinks.Select(link => link.Item.Caption));
+            // the shown tab's 阶段 column has the new name at once
             Assert.Equal("初试", phaseCell());
 
             tabs.SelectedTabPage = tabs.TabPages.Single(page => page.Text == "初试");
@@ -154,6 +153,41 @@ namespace SolbeRix.Tests
             rowMenu.HidePopup();
             Ui.Run(window.Close, form => form.Close());
             Directory.Delete(folder);
+        }
+
+        [Fact]
+        public void ARightClickStartsNoEditAndAMoveEndsTheOpenEditOnItsOwnRésumé()
+        {
+            MelsatixMail window = MainWindowTests.Open(MainWindowTests.Resume("陈静", "未分类简历"), MainWindowTests.Resume("刘洋", "未分类简历"));
+            MainWindowTests.Focus(window, "未分类简历");
+            DataGridView grid = (DataGridView)window.gridControl_Resume.Controls[0];
+            int name = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "姓名").Index;
+            grid.CurrentCell = grid[name, 0];
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(name, 0, false);
+            PopupMenu rowMenu = Ui.Field<PopupMenu>(window, "popupMenu_简历列表");
+            Ui.Run(() => Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0)), form => form.Close());
+            Assert.True(rowMenu.Menu.Visible);
+            Assert.False(grid.IsCurrentCellInEditMode);
+            rowMenu.HidePopup();
+            // 编辑's editor is still open when 转移至 ▸ 备选 takes its résumé off the row
+            Ui.Click(window, "barButtonItem_简历管理编辑", form => form.Close());
+            Ui.Run(rowMenu.ItemLinks.Single(link => link.Item.Caption == "备选").Item.PerformClick, form => form.Close());
+            Assert.Equal(new[] { "陈静", "刘洋" }, CommUtil.Data.ResumeCollection.Cast<ResumeEntity>().Select(resume => resume.Name));
+            Ui.Run(window.Close, form => form.Close());
+        }
+
+        [Fact]
+        public void ATabSwitchThatLeavesAnotherRésuméOnTheFocusedRowShowsIt()
+        {
+            MelsatixMail window = MainWindowTests.Open(MainWindowTests.Resume("陈静", "未分类简历"), MainWindowTests.Resume("孙丽", "未分类简历"));
+            ResumeEntity other = Loaded("孙丽");
+            other.PhaseName = "备选";
+            MainWindowTests.Focus(window, "未分类简历");
+            XtraTabControl tabs = window.xtraTabControl_Resume;
+            tabs.SelectedTabPage = tabs.TabPages.Single(page => page.Text == "备选");
+            Ui.Pump(300);
+            Assert.Same(other, Ui.Field<SolbeRix.uc.XtraUserControlResumeList>(window, "resumeList").CommunicationList.SharedResumeEntity);
+            Ui.Run(window.Close, form => form.Close());
         }
 
         [Fact]
