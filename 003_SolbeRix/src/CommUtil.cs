@@ -1619,7 +1619,12 @@ namespace SolbeRix
                 {
                     FrmAutomaticUpdate frm = new FrmAutomaticUpdate();
                     frm.StartPosition = FormStartPosition.CenterParent;
-                    frm.ShowDialog();
+                    if (frm.ShowDialog() == DialogResult.OK)
+                    {
+                        // the update was accepted: the program closes as 退出 does, on its own thread
+                        Form main = Application.OpenForms["MelsatixMail"];
+                        main.BeginInvoke(new MethodInvoker(main.Close));
+                    }
                     // ShowDialog leaves its WindowsFormsSynchronizationContext on this thread-pool
                     // thread under Mono; web requests whose continuations later run here would post
                     // them to it and hang until their timeout.

@@ -67,7 +67,9 @@ namespace SolbeRix
             if (MessageBox.Show("升级程序已下载, 是否现在运行? 运行前将关闭简历捕快。", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 System.Diagnostics.Process.Start(CommUtil.LocalUpdateExe);
-                Application.Exit();
+                // whoever showed this window closes the program once it has returned: closed from
+                // inside this window's modal loop, the main window's message loop would not end
+                DialogResult = DialogResult.OK;
             }
             Close();
         }

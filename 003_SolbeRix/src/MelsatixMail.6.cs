@@ -312,7 +312,10 @@ namespace SolbeRix
             if (CommUtil.RemoteVersion == null)
                 MessageBox.Show(this, "无法获取新版本信息, 请检查网络连接。", "检查新版本");
             else if (newer)
-                new FrmAutomaticUpdate().ShowDialog(this);
+            {
+                if (new FrmAutomaticUpdate().ShowDialog(this) == DialogResult.OK)
+                    Close();
+            }
             else
                 MessageBox.Show(this, string.Format("当前版本 {0} 已是最新版本。", CommUtil.LocalVersion.Version), "检查新版本");
         }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>帮助 ▸ 检查新版本 after the start's own check, and when the version file can't be read (issue 16, item 1).</summary>
+    /// <summary>帮助 ▸ 检查新版本 after the start's own check, and when the version file can't be read (issue 16, item 1); accepting a downloaded update (issue 21).</summary>
     [Collection("WinForms")]
     public class UpdateCheckTests
     {
@@ -83,6 +83,42 @@ namespace SolbeRix.Tests
             }
             Assert.Contains("无法获取新版本信息", message);
             Ui.Run(window.Close, form => form.Close());
+        }
+
+        [Theory]
+        [InlineData(true)]  // the update window of the start's check, on a pool thread
+        [InlineData(false)] // 帮助 ▸ 检查新版本
+        public void AcceptingTheDownloadedUpdateClosesTheProgramAsQuitDoes(bool atStart)
+        {
+            string newer = Path.GetTempFileName(), versionXml = CommUtil.RemoteVersionXML, updateExe = CommUtil.RemoteUpdateExe;
+            File.WriteAllText(newer, "<update><version>1.10.0.0</version><info>新版本说明</info></update>");
+            // the "updater" is a library: mono starts it and it ends at once, having no entry point
+            CommUtil.RemoteUpdateExe = typeof(VersionEntity).Assembly.Location;
+            MelsatixMail window = null;
+            // the program on a thread of its own, its main window's message loop run as Program does
+            Thread program = new Thread(() =>
+            {
+                window = atStart ? new MelsatixMail() : MainWindowTests.Open();
+                CommUtil.RemoteVersionXML = newer;
+                if (!atStart)
+                    window.BeginInvoke((MethodInvoker)Ui.Field<DevExpress.XtraBars.BarItem>(window, "barButtonItem_检查新版本").PerformClick);
+                Ui.Run(() => Application.Run(window), form =>
+                {
+                    if (form is FrmAutomaticUpdate)
+                        Ui.Field<Button>(form, "btnUpdate").PerformClick();
+                    else
+                        form.DialogResult = DialogResult.OK;
+                });
+            }) { IsBackground = true };
+            program.SetApartmentState(ApartmentState.STA);
+            program.Start();
+            bool ended = program.Join(30000);
+            CommUtil.RemoteVersionXML = versionXml;
+            CommUtil.RemoteUpdateExe = updateExe;
+            File.Delete(newer);
+            File.Delete(CommUtil.LocalUpdateExe);
+            Assert.True(ended);
+            Assert.True(window.IsDisposed);
         }
     }
 }
