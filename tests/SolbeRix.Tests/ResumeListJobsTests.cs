@@ -132,7 +132,7 @@ namespace SolbeRix.Tests
         }
 
         [Fact]
-        public void ARightClickOnAnOpenEditorShowsTheRésuméMenuAndChangesNothing()
+        public void ARightClickOnAnOpenEditorEndsItUnchangedAndShowsTheRésuméMenuWhoseItemsAct()
         {
             ResumeEntity resume = MainWindowTests.Resume("戊五", "未分类简历");
             string folder = string.Format("{0}db\\original_message\\戊五({1})\\", AppDomain.CurrentDomain.BaseDirectory, resume.ResumeId);
@@ -145,12 +145,18 @@ namespace SolbeRix.Tests
             Ui.Click(window, "barButtonItem_简历管理编辑", form => form.Close());
             Assert.True(grid.IsCurrentCellInEditMode);
             PopupMenu rowMenu = Ui.Field<PopupMenu>(window, "popupMenu_简历列表");
-            Ui.Run(() => Raise(grid.EditingControl, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)), form => form.Close());
+            Control editor = grid.EditingControl;
+            // the press leaves the editor to hold the mouse; the release ends the edit and shows only the row menu
+            Ui.Run(() => Raise(editor, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)), form => form.Close());
+            Assert.True(grid.IsCurrentCellInEditMode);
+            Ui.Run(() => Raise(editor, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)), form => form.Close());
             Assert.True(rowMenu.Menu.Visible);
             Assert.False(grid.IsCurrentCellInEditMode);
+            Assert.Empty(editor.ContextMenu.MenuItems);
             // the edit that changed nothing renamed nothing: the résumé's folder stays
             Assert.True(Directory.Exists(folder));
-            rowMenu.HidePopup();
+            Ui.Run(rowMenu.ItemLinks.Single(link => link.Item.Caption == "备选").Item.PerformClick, form => form.Close());
+            Assert.Equal("备选", Loaded("戊五").PhaseName);
             Ui.Run(window.Close, form => form.Close());
             Directory.Delete(folder);
         }

@@ -50,15 +50,17 @@ namespace DevExpress.XtraGrid
             Grid.MouseDown += (s, e) => OnMouseDown(e);
             Grid.MouseMove += (s, e) => OnMouseMove(e);
             Grid.MouseUp += (s, e) => OnMouseUp(e);
-            // a click on the current cell opens its editor at once; a right-click there is the row's, not the text box's
+            // a click on the current cell opens its editor at once; a right-click there is the row's, not the text box's:
+            // taken on the release, once the button is up and while the editor still holds the mouse, with no text-box menu of its own
             Grid.EditingControlShowing += (s, e) =>
             {
-                e.Control.MouseDown -= Editor_MouseDown;
-                e.Control.MouseDown += Editor_MouseDown;
+                e.Control.ContextMenu = e.Control.ContextMenu ?? new ContextMenu();
+                e.Control.MouseUp -= Editor_MouseUp;
+                e.Control.MouseUp += Editor_MouseUp;
             };
         }
 
-        private void Editor_MouseDown(object sender, MouseEventArgs e)
+        private void Editor_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
