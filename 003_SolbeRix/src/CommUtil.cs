@@ -490,7 +490,7 @@ namespace SolbeRix
                     jobname = node.GetDisplayText(0);
                     if (jobname == entity.JobName)
                     {
-                        node.SetValue(0, new object[] { string.Format("{0}(0)", jobname),jobname });
+                        node.SetValue(0, string.Format("{0}(0)", jobname));
                         break;
                     }
                     else if (jobname.Contains(entity.JobName))
