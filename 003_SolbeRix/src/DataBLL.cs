@@ -30,21 +30,25 @@ namespace SolbeRix
         {
             try
             {
-                // The old file is deleted before the new one is written, so a failure while
-                // writing leaves no data file at all, and the next Load then creates fresh data.
-                if (File.Exists(DataBLL.FileName))
-                {
-                    File.Delete(DataBLL.FileName);
-                }
+                // The new data is written to a temporary file first and only then replaces the
+                // old file, so a failure while writing leaves the previous data file in place.
+                String tempFileName = DataBLL.FileName + ".tmp";
                 IFormatter formatter = new BinaryFormatter();
-                // The lock covers only the write, not the delete above it, and Load does not take
-                // it.
+                // The lock covers the write and the replace, and Load does not take it.
                 lock (DataBLL.obj)
                 {
-                    using (Stream stream = new FileStream(DataBLL.FileName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None))
+                    using (Stream stream = new FileStream(tempFileName, FileMode.Create, FileAccess.Write, FileShare.None))
                     {
                         formatter.Serialize(stream, entity);
                         stream.Close();
+                    }
+                    if (File.Exists(DataBLL.FileName))
+                    {
+                        File.Replace(tempFileName, DataBLL.FileName, null);
+                    }
+                    else
+                    {
+                        File.Move(tempFileName, DataBLL.FileName);
                     }
                 }
             }
