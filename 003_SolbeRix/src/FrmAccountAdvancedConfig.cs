@@ -91,8 +91,7 @@ namespace SolbeRix
             entity.Username = this.tbUserName_wpServer.Text;
             entity.Password = this.tbPassword_wpServer.Text;
             entity.SMTPAddress = this.tbSendAddress.Text;
-            // The port box has a numeric mask; empty text makes Convert.ToInt32 throw a
-            // FormatException.
+            // ValidEmail has checked that the port box holds a number.
             entity.SMTPPort = Convert.ToInt32(this.tbSendPort.Text);
             entity.IsSMTPUsingSSL = this.chxSendSSL.Checked;
             entity.IsMyServerAuthentication = this.chxServerValid.Checked;
@@ -173,6 +172,7 @@ namespace SolbeRix
         /// <returns></returns>
         private bool ValidEmail()
         {
+            int port;
             // The checks run in a fixed order and stop at the first failure, so only one message
             // shows at a time.
             if (!CommUtil.IsValidEmail(tbEmailInfo_wpServer.Text.Trim()))
@@ -191,6 +191,11 @@ namespace SolbeRix
             {
                 MessageBox.Show("密码不可为空!");
                 return EditFocus(tbPassword_wpServer);
+            }
+            else if (!int.TryParse(tbSendPort.Text, out port))
+            {
+                MessageBox.Show("端口不正确!");
+                return EditFocus(tbSendPort);
             }
             return true;
         }
