@@ -107,11 +107,10 @@ namespace SolbeRix
             ///将窗体内输入值，作为对应的对象属性。
             accountInstance.DisplayName = this.tbEmailAddress.Text.Trim();
             accountInstance.POP3Address = this.tbPOP3Address.Text;
-            // Ports are always reset to 110 and 25 here, so any other ports on an edited account
-            // are replaced on save.
-            accountInstance.POP3Port = 110;
+            // An edited account keeps its stored ports; other accounts get 110 and 25.
+            accountInstance.POP3Port = this.AccountOperatorType == OperationType.Edit ? accountInstance.POP3Port : 110;
             accountInstance.SMTPAddress = this.tbSMTPAddress.Text.Trim();
-            accountInstance.SMTPPort = 25;
+            accountInstance.SMTPPort = this.AccountOperatorType == OperationType.Edit ? accountInstance.SMTPPort : 25;
             accountInstance.Username = this.tbUsername.Text;
             accountInstance.Password = this.tbPassword.Text;
             accountInstance.IsMarkDelete = !this.tbIsNotMarkDelete.Checked;            
