@@ -48,6 +48,7 @@ namespace SolbeRix
                 catch (Exception exception)
                 {
                     Log.Error(exception);
+                    base.Close();
                 }
             }
         }
@@ -131,9 +132,9 @@ namespace SolbeRix
 
         private void simpleButton_取消_Click(object sender, EventArgs e)
         {
-            // The button only sets the cancel flag. The form closes later, once the helper reports
-            // completion or an error.
-            if (sender is SimpleButton)
+            // When a helper exists, the button only sets the cancel flag. The form closes later,
+            // once the helper reports completion or an error.
+            if ((sender is SimpleButton) && (this.eHelper != null))
             {
                 this.eHelper.IsCancel = true;
             }
