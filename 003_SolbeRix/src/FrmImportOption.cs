@@ -182,9 +182,9 @@ namespace SolbeRix
 
         private void FrmImportOption_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this.oNode != null)
+            if ((this.oNode != null) && (base.DialogResult == DialogResult.OK))
             {
-                // Even after OK, the form will not close while the chosen node is a category,
+                // After OK, the form will not close while the chosen node is a category,
                 // screening library or deleted-résumés node for a transfer or import. For any
                 // other operation type the close goes ahead but the tree is not saved or refreshed
                 // in the parent.
