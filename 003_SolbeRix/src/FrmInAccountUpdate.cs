@@ -113,8 +113,7 @@ namespace SolbeRix
             entity.Username = this.tbUserName_wpServer.Text;
             entity.Password = this.tbPassword_wpServer.Text;
             entity.POP3Address = this.tbAcceptAddress.Text;
-            // The port text must parse as an Int32; empty or non-numeric text makes
-            // Convert.ToInt32 throw.
+            // ValidEmail has checked that the port text parses as an Int32.
             entity.POP3Port = Convert.ToInt32(this.tbAcceptPort.Text.Trim());
             entity.IsPOP3UsingSSL = this.chxAcceptSSL.Checked;
             entity.IsAuthentication = this.chxAuthenValid.Checked;
@@ -186,6 +185,12 @@ namespace SolbeRix
             {
                 MessageBox.Show("密码不可为空!");
                 return EditFocus(tbPassword_wpServer);
+            }
+            int port;
+            if (!int.TryParse(this.tbAcceptPort.Text.Trim(), out port))
+            {
+                MessageBox.Show("端口不正确!");
+                return EditFocus(tbAcceptPort);
             }
             return true;
         }
