@@ -233,10 +233,13 @@ namespace SolbeRix
 
             if (!CommUtil.FrequentlyUsedAccountConfig.ContainsKey(domain))  //如果不是在常用邮箱中需要手动配置
             {
-                // When editing an account on an unlisted domain, its stored settings are kept as
-                // they are and not reset to defaults.
+                // When editing an account on an unlisted domain, its stored settings other than
+                // the address are kept as they are and not reset to defaults.
                 if (AccountOperatorType == OperationType.Edit)
+                {
+                    instance.DisplayName = tbEmailAddress_wpUser.Text.Trim();
                     return instance;
+                }
 
                 instance.DisplayName = tbEmailAddress_wpUser.Text.Trim();
                 instance.POP3Address = tbAccept__wpServer.Text;
@@ -494,7 +497,7 @@ namespace SolbeRix
                 // Only another account with the entered address is.
                 if (AccountOperatorType == OperationType.Edit &&
                     accountAddrInfo.DisplayName == tbEmailAddress_wpUser.Text &&
-                    AccountInstance.DisplayName != accountAddrInfo.DisplayName)
+                    AccountInstance.AccountId != accountAddrInfo.AccountId)
                 {
                     XtraMessageBox.Show("该邮箱已存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return true;
