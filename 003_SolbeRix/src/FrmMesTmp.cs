@@ -214,18 +214,23 @@ namespace SolbeRix
                 // would be turned into placeholders on the way back.
                 string str = this.ctlTmpText.Text.Replace(LumisoftHelper.StrJobName, "Φ").Replace(LumisoftHelper.StrFromName, "Ω");
                 int num2 = 0;
+                string kept = "";
                 for (int i = 0; i < str.Length; i++)
                 {
                     char ch = str[i];
                     if ((ch == 'Φ') || (ch == 'Ω'))
                     {
+                        kept += ch;
+                    }
+                    else if (num2 < 350)
+                    {
                         num2++;
+                        kept += ch;
                     }
                 }
-                // The cut keeps 350 counted characters plus one per marker. Example: 352 counted
-                // characters and 2 markers give a cut of 352 characters, which drops the last 2
-                // typed characters and keeps both placeholders whole.
-                this.ctlTmpText.Text = str.Substring(0, 350 + num2).Replace("Φ", LumisoftHelper.StrJobName).Replace("Ω", LumisoftHelper.StrFromName);
+                // The cut keeps every marker and the first 350 counted characters, so the trailing
+                // typed characters are dropped and the placeholders stay whole.
+                this.ctlTmpText.Text = kept.Replace("Φ", LumisoftHelper.StrJobName).Replace("Ω", LumisoftHelper.StrFromName);
             }
         }
 
