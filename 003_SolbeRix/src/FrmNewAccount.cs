@@ -102,11 +102,22 @@ namespace SolbeRix
                 Log.Error(ex);
             }
             // These lines sit outside the try, so they run even when the handle is missing or the
-            // update throws. They undo the lock set when page one is left, so the user is never
-            // stuck on pages two or three.
-            linkSerch.Visible = picSerch.Visible = false;
-            wizPage_Two.AllowNext =wizPage_Two.AllowBack= wizPage_Three.AllowNext = wizPage_Three.AllowBack = btnTest.Enabled = true;
-            ConfigRaiseContorl(true);
+            // update throws, on the form's thread when the form has a handle. They undo the lock
+            // set when page one is left, so the user is never stuck on pages two or three.
+            Action unlock = () =>
+            {
+                linkSerch.Visible = picSerch.Visible = false;
+                wizPage_Two.AllowNext =wizPage_Two.AllowBack= wizPage_Three.AllowNext = wizPage_Three.AllowBack = btnTest.Enabled = true;
+                ConfigRaiseContorl(true);
+            };
+            if (this.InvokeRequired)
+            {
+                this.Invoke(unlock);
+            }
+            else
+            {
+                unlock();
+            }
         }
 
         private void AutoConfig()
@@ -230,9 +241,17 @@ namespace SolbeRix
             }
             else if (e.PrevPage == wizPage_Two && e.Direction == DevExpress.XtraWizard.Direction.Forward)
             {
+                int port;
+                // The page stays on two while the port box holds no number.
+                if (!int.TryParse(tbPort.Text, out port))
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("端口不正确!");
+                    tbPort.Focus();
+                    e.Page = wizPage_Two;
+                    return;
+                }
                 AccountInstance.POP3Address = tbPopAddress.Text;
-                // int.Parse relies on the numeric mask on tbPort.
-                AccountInstance.POP3Port = int.Parse(tbPort.Text);
+                AccountInstance.POP3Port = port;
                 AccountInstance.IsPOP3UsingSSL = chxSSL.Checked;
                 AccountInstance.IsAuthentication = chxAuthentication.Checked;
             }
