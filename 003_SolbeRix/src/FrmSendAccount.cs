@@ -147,7 +147,7 @@ namespace SolbeRix
 					// avoids Invoke throwing on a form that is not yet shown.
 					base.Invoke(new Action<TestResult>(delegate(TestResult result)
 					{
-						if (result.Type == TestType.SMTPWizard)
+						if (result.Type == TestType.SMTPWizard && !this.bHelper.IsCancel)
 						{
 							this.lbTestResult.Visible = true;
 							this.lbTestResult.Text = (result.ServerResult ? "自动搜索成功！您可以直接点击“下一步”继续。" : "没有找到配置的服务器信息，请手动进行设置");
@@ -168,6 +168,11 @@ namespace SolbeRix
 								this.txtPort.Text = "25";
 							}
 						}
+						// Page two is unlocked and the server fields re-enabled after a search
+						// ends, whether it found settings or not.
+						this.picSerch.Visible = (this.linkSerch.Visible = false);
+						this.wizPage_Two.AllowNext = (this.wizPage_Two.AllowBack = true);
+						this.ConfigRaiseContorl(true);
 					}), new object[]
 					{
 						e
@@ -178,12 +183,6 @@ namespace SolbeRix
 			{
 				Log.Error(exc);
 			}
-			// Runs on the calling thread even when the form handle is gone, so page two is always
-			// unlocked and the server fields re-enabled after a search ends, whether it found
-			// settings or not.
-			this.picSerch.Visible = (this.linkSerch.Visible = false);
-			this.wizPage_Two.AllowNext = (this.wizPage_Two.AllowBack = true);
-			this.ConfigRaiseContorl(true);
 		}
 
 		private void AutoConfig()
@@ -293,14 +292,23 @@ namespace SolbeRix
 				// AccountInstance with a preset clone and the name would be lost.
 				this.AutoConfig();
 				this.AccountInstance.DisplayName = this.tbMailAddress.Text.Trim();
+				this.bHelper.IsCancel = false;
 				this.bHelper.BeginTestSMTPServer(this.AccountInstance);
 				this.ConfigRaiseContorl(false);
 			}
 			if (e.PrevPage == this.wizPage_Two && e.Direction == Direction.Forward)
 			{
 				this.AccountInstance.SMTPAddress = this.txtSTMPAddress.Text;
-				// txtPort has a numeric mask, but an empty field still makes int.Parse throw here.
-				this.AccountInstance.SMTPPort = int.Parse(this.txtPort.Text);
+				// txtPort has a numeric mask, but an empty field cannot be parsed, so the page stays.
+				int port;
+				if (!int.TryParse(this.txtPort.Text, out port))
+				{
+					XtraMessageBox.Show("端口不正确!");
+					this.EditFocus(this.txtPort);
+					e.Page = this.wizPage_Two;
+					return;
+				}
+				this.AccountInstance.SMTPPort = port;
 				this.AccountInstance.IsSMTPUsingSSL = this.chxSSL.Checked;
 				this.AccountInstance.IsMyServerAuthentication = this.chxMyServerAuthentication.Checked;
 			}
