@@ -380,8 +380,8 @@ namespace SolbeRix
             strPanel = "ctlpanel_zc";
             initFrom();
             showModel();
-            ctlAdd.Visible = true;
-            ctlupdate.Visible = false;
+            ctlAdd.Visible = false;
+            ctlupdate.Visible = true;
         }
 
         private void ctlzhuce_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
