@@ -533,7 +533,7 @@ namespace SolbeRix
                 }
                 gridView_Resume.RefreshData();
                 gridView_Resume.MoveBy(focusedIndex);
-                if (SelectedResumeList != null && SelectedResumeList.Count >= 0)
+                if (SelectedResumeList != null && SelectedResumeList.Count > 0)
                 {
                     // Loads the first résumé of the selection as it stands after the move and
                     // refresh.
