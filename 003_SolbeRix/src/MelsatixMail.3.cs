@@ -298,10 +298,9 @@ namespace SolbeRix
 
                 if (isDeletedResumeCollection)
                 {
-                    // Local cleanup runs asynchronously through BeginInvoke, and the grid rows are
-                    // removed at once without waiting for it.
-                    Action<ResumeCollection> action = DeleteTask;
-                    action.BeginInvoke(SelectedResumeList, new AsyncCallback(DeleteCallback), null);
+                    // Local cleanup runs on the UI thread first, and then the grid rows are
+                    // removed.
+                    DeleteTask(SelectedResumeList);
                     gridView_Resume.DeleteSelectedRows();
                 }
                 else
@@ -333,14 +332,13 @@ namespace SolbeRix
         {
             int rowHandle = MinIndex();
             // This overload removes the résumé from the data collection at once, and the file and
-            // interview cleanup follows asynchronously.
+            // interview cleanup follows.
             CommUtil.Data.ResumeCollection.Remove(resume);
             // This local list hides the SelectedResumeList member, so only the given résumé is
             // cleaned up.
             ResumeCollection SelectedResumeList = new ResumeCollection();
             SelectedResumeList.Add(resume);
-            Action<ResumeCollection> action = DeleteTask;
-            action.BeginInvoke(SelectedResumeList, new AsyncCallback(DeleteCallback), null);
+            DeleteTask(SelectedResumeList);
             gridView_Resume.RefreshData();
             gridView_Resume.MoveFirst();
             gridView_Resume.MoveBy(rowHandle);
@@ -380,24 +378,7 @@ namespace SolbeRix
             {
                 DeleteLocalResources(entity);
             }
-        }
-
-        /// <summary>
-        /// This runs on the thread that finished DeleteTask, not the UI thread, so it only logs.
-        /// </summary>
-        public void DeleteCallback(IAsyncResult ar)
-        {
-            try
-            {
-                if (ar.IsCompleted)
-                {
-                    Log.Information("清除简历");
-                }
-            }
-            catch (Exception ex)
-            {
-                Log.Error(ex);
-            }
+            Log.Information("清除简历");
         }
 
         /// <summary>
@@ -405,8 +386,8 @@ namespace SolbeRix
         /// </summary>
         public void DeleteLocalResources(ResumeEntity entity)
         {
-            // This method is reached through DeleteTask on a thread-pool thread, so every failure
-            // is caught and logged here instead of reaching the caller.
+            // This method is reached through DeleteTask, and every failure is caught and logged
+            // here instead of reaching the caller.
             try
             {
                 // Matching interviews are gathered first and removed in a second loop, because
