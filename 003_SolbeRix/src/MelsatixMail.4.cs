@@ -455,11 +455,11 @@ namespace SolbeRix
             if (jobFolder != null)
             {
                 jobFolder.OnFocusedNodeChanged += new EventHandler<FocusedNodeChangedEventArgs>(jobFolder_OnFocusedNodeChanged);
+                // MoveFirst then MoveNext focuses the second node. This raises the focus-changed
+                // handler hooked up just above.
+                jobFolder.SharedTreeList.MoveFirst();
+                jobFolder.SharedTreeList.MoveNext();
             }
-            // MoveFirst then MoveNext focuses the second node. This raises the focus-changed
-            // handler hooked up just above.
-            jobFolder.SharedTreeList.MoveFirst();
-            jobFolder.SharedTreeList.MoveNext();
         }
         #endregion
         private void MelsatixMail_FormClosing(object sender, FormClosingEventArgs e)
