@@ -55,7 +55,7 @@ namespace SolbeRix.uc
             InitializeComponent();            
             CommUtil.InitializeXtraTreeList(this.treeList_Folder);
             // The initial button state is taken from the second root node.
-            if (this.treeList_Folder.Nodes.FirstNode != null)
+            if (this.treeList_Folder.Nodes.Count > 1)
             {
                 this.treeList_Folder.Nodes[1].GetDisplayText(0);
                 LoadTreeButtonStatus(this.treeList_Folder.Nodes[1]);
