@@ -92,9 +92,6 @@ public class SharpZipHelper
                 }
             }
         }
-        catch (Exception)
-        {
-        }
         finally
         {
             if (fs != null)
