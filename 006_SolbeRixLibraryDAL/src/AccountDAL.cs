@@ -73,8 +73,8 @@ namespace SolbeRix.Library.DAL
 		{
 			AccountEntity result = new AccountEntity();
 			result.IsDefault = true;
-			// The search uses the IsDefault value of the argument e.
-			var collection = this.SelectExt( e );
+			// The search uses the prepared entity whose IsDefault is true.
+			var collection = this.SelectExt( result );
 			if( collection.Count > 0 )
 			{
 				result = collection[ 0 ];
