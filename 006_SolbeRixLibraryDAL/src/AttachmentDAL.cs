@@ -135,8 +135,8 @@ namespace SolbeRix.Library.DAL
 
 			try
 			{
-				// Returns true only if the row count reported for this SELECT is above zero.
-				return db.ExecuteNonQuery(CommandType.Text, sql, param) > 0;
+				// Returns true only if this SELECT yields a row.
+				return db.ExecuteScalar(CommandType.Text, sql, param) != null;
 			}
 			catch (Exception ex)
 			{
