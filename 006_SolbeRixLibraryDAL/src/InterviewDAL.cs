@@ -348,8 +348,8 @@ namespace SolbeRix.Library.DAL
 		}
 
 		/// <summary>
-		/// The id is taken and bound as a string. The result is true only when the execute call
-		/// reports a count above zero.
+		/// The id is taken and bound as a string. The result is true only when the query returns
+		/// a row.
 		/// </summary>
 		public bool Exists(string InterviewId)
 		{
@@ -361,7 +361,7 @@ namespace SolbeRix.Library.DAL
 			parameters[i++].Value = InterviewId;
 			try
 			{
-				return db.ExecuteNonQuery(CommandType.Text, sql , parameters) > 0 ;
+				return db.ExecuteScalar(CommandType.Text, sql , parameters) != null ;
 			}
 			catch(Exception ex)
 			{
