@@ -145,7 +145,12 @@ namespace SolbeRix.Library.DAL
 		[JobName],		
 		[JobState],		
 		[JobCreateTime]		
-	FROM JobFolder";
+	FROM JobFolder
+	WHERE (IFNULL(@JobId,0) = 0 OR [JobId] = @JobId)
+		AND (IFNULL(@JobParentID,0) = 0 OR [JobParentID] = @JobParentID)
+		AND (IFNULL(@JobName,'') = '' OR [JobName] = @JobName)
+		AND (IFNULL(@JobState,0) = 0 OR [JobState] = @JobState)
+		AND (@JobCreateTime IS NULL OR [JobCreateTime] = @JobCreateTime)";
 			SQLiteParameter[] sp ={
                     new SQLiteParameter("@JobId", DbType.Int32),
                     new SQLiteParameter("@JobParentID", DbType.Int32),
