@@ -31,12 +31,13 @@ namespace SolbeRix.Library.DAL
 		{
 			// RuleId is supplied by the caller. The trailing SELECT returns the rowid of the
 			// inserted row.
-			string commandString = "INSERT INTO MailRule([RuleId], [RuleMailFrom], [RuleMailTitle] )" +
-                                    "VALUES(@RuleId,  @RuleMailFrom, @RuleMailTitle );"+
+			string commandString = "INSERT INTO MailRule([RuleId], [JobId], [RuleMailFrom], [RuleMailTitle] )" +
+                                    "VALUES(@RuleId, @JobId, @RuleMailFrom, @RuleMailTitle );"+
                                     "SELECT last_insert_rowid() AS RecordID";
 
 			SQLiteParameter[] prams = new SQLiteParameter[] {
 				new SQLiteParameter("@RuleId", DbType.Int32),
+				new SQLiteParameter("@JobId", DbType.Int32),
 				new SQLiteParameter("@RuleMailFrom", DbType.String),
 				new SQLiteParameter("@RuleMailTitle", DbType.String)
 			};
@@ -45,6 +46,7 @@ namespace SolbeRix.Library.DAL
             
 			// Values are assigned by position, so this order must match the parameter array above.
 			prams[iCount++].Value = e.RuleId;
+			prams[iCount++].Value = e.JobId;
 			prams[iCount++].Value = e.RuleMailFrom;
 			prams[iCount++].Value = e.RuleMailTitle;
 			
