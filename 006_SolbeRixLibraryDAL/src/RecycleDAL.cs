@@ -197,7 +197,7 @@ namespace SolbeRix.Library.DAL
             pms[i++].Value = Id;
             try
             {
-                return (db.ExecuteNonQuery(CommandType.Text, sql, pms) > 0);
+                return (db.ExecuteScalar(CommandType.Text, sql, pms) != null);
             }
             catch (Exception exp)
             {
