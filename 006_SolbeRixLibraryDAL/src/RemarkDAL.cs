@@ -153,7 +153,13 @@ namespace SolbeRix.Library.DAL
 		[InterviewMan],		
 		[IsPass],		
 		[RemarkTime]		
-	FROM Remark";
+	FROM Remark
+	WHERE (IFNULL(@RemarkId,0) = 0 OR [RemarkId] = @RemarkId)
+		AND (IFNULL(@ResumeId,0) = 0 OR [ResumeId] = @ResumeId)
+		AND (IFNULL(@RemarkText,'') = '' OR [RemarkText] = @RemarkText)
+		AND (IFNULL(@InterviewMan,'') = '' OR [InterviewMan] = @InterviewMan)
+		AND (IFNULL(@IsPass,0) = 0 OR [IsPass] = @IsPass)
+		AND (@RemarkTime IS NULL OR [RemarkTime] = @RemarkTime)";
 			SQLiteParameter[] sp ={
                     new SQLiteParameter("@RemarkId", DbType.Int32),
                     new SQLiteParameter("@ResumeId", DbType.Int32),
