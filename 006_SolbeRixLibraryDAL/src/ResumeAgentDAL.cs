@@ -129,7 +129,10 @@ namespace SolbeRix.Library.DAL
 		[AgentId],		
 		[AgentName],		
 		[AgentSql]		
-	FROM ResumeAgent";
+	FROM ResumeAgent
+	WHERE (IFNULL(@AgentId,0) = 0 OR [AgentId] = @AgentId)
+		AND (IFNULL(@AgentName,'') = '' OR [AgentName] = @AgentName)
+		AND (IFNULL(@AgentSql,'') = '' OR [AgentSql] = @AgentSql)";
 			SQLiteParameter[] sp ={
                     new SQLiteParameter("@AgentId", DbType.Int32),
                     new SQLiteParameter("@AgentName", DbType.String),
