@@ -177,7 +177,7 @@ namespace SolbeRix.Library.DAL
             pms[i++].Value = PhaseId;
             try
             {
-                return (db.ExecuteNonQuery(CommandType.Text, sql, pms) > 0);
+                return (db.ExecuteScalar(CommandType.Text, sql, pms) != null);
             }
             catch (Exception exp)
             {
