@@ -215,19 +215,19 @@ namespace SolbeRix.Library.DAL
         /// <summary>
         /// 判断数据库中是否存在指定的记录
         /// </summary>
-        public bool Exists(string PhaseId)
+        public bool Exists(string ScheduleId)
         {
             //定义SQL语句
-            string sql = @"	SELECT 1 FROM Schedule WHERE PhaseId=@PhaseId";
+            string sql = @"	SELECT 1 FROM Schedule WHERE ScheduleId=@ScheduleId";
             //定义查询参数对象
             SQLiteParameter[] pms = new SQLiteParameter[1]{
-                    new SQLiteParameter("@PhaseId",DbType.String)};
+                    new SQLiteParameter("@ScheduleId",DbType.String)};
             //定义参数值
             int i = 0;
-            pms[i++].Value = PhaseId;
+            pms[i++].Value = ScheduleId;
             try
             {
-                return (db.ExecuteNonQuery(CommandType.Text, sql, pms) > 0);
+                return (db.ExecuteScalar(CommandType.Text, sql, pms) != null);
             }
             catch (Exception exp)
             {
