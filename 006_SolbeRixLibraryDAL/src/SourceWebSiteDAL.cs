@@ -49,13 +49,12 @@ namespace SolbeRix.Library.DAL
 
 		public bool Update(SolbeRix.Library.Entity.SourceWebSiteEntity e)
 		{
-			// The WHERE clause names @PhaseId, but only @SourceWebId and @SourceWebName are bound
-			// below.
+			// The WHERE clause names @SourceWebId, which is bound below with @SourceWebName.
 			string sql = @"
 	UPDATE SourceWebSite SET 
 		[SourceWebId] = IFNULL(NULLIF(@SourceWebId,''),[SourceWebId]),
 		[SourceWebName] = IFNULL(NULLIF(@SourceWebName,''),[SourceWebName])
-	WHERE [PhaseId] = @PhaseId";
+	WHERE [SourceWebId] = @SourceWebId";
 			SQLiteParameter[] param = new []{
  new SQLiteParameter("@SourceWebId",DbType.Byte),new SQLiteParameter("@SourceWebName",DbType.String)
 			};
@@ -74,9 +73,9 @@ namespace SolbeRix.Library.DAL
 
 		public bool Delete(SolbeRix.Library.Entity.SourceWebSiteEntity e)
 		{
-			// Rows are chosen by PhaseId, and the only bound values are SourceWebId and
+			// Rows are chosen by SourceWebId; the bound values are SourceWebId and
 			// SourceWebName.
-			string sql = @"DELETE FROM [SourceWebSite] WHERE [PhaseId] = @PhaseId";
+			string sql = @"DELETE FROM [SourceWebSite] WHERE [SourceWebId] = @SourceWebId";
 			SQLiteParameter[] param = new []{
  new SQLiteParameter("@SourceWebId",DbType.Byte),new SQLiteParameter("@SourceWebName",DbType.String)
 			};
@@ -121,19 +120,19 @@ namespace SolbeRix.Library.DAL
 			}
 		}
 
-		public bool Exists(string PhaseId)
+		public bool Exists(string SourceWebId)
 		{
-			string sql = @"	SELECT 1 FROM SourceWebSite WHERE PhaseId=@PhaseId";
+			string sql = @"	SELECT 1 FROM SourceWebSite WHERE SourceWebId=@SourceWebId";
 			SQLiteParameter[] param = new []{
- new SQLiteParameter("@PhaseId",DbType.String)
+ new SQLiteParameter("@SourceWebId",DbType.String)
 			};
 			int _i = 0;
-			param[_i++].Value = PhaseId;
+			param[_i++].Value = SourceWebId;
 
 			try
 			{
-				// Returns true only if the row count reported for this SELECT is above zero.
-				return db.ExecuteNonQuery(CommandType.Text, sql, param) > 0;
+				// Returns true only if this SELECT yields a row.
+				return db.ExecuteScalar(CommandType.Text, sql, param) != null;
 			}
 			catch (Exception ex)
 			{
