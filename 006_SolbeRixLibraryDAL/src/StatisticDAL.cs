@@ -219,7 +219,7 @@ namespace SolbeRix.Library.DAL
 			try
 			{
 				//这里不会抛出 null异常
-				return db.ExecuteNonQuery(CommandType.Text, commandText, parameters) > 0;
+				return db.ExecuteScalar(CommandType.Text, commandText, parameters) != null;
 			}
 			catch (Exception ex)
 			{
