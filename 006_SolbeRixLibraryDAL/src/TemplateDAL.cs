@@ -207,7 +207,7 @@ namespace SolbeRix.Library.DAL
 				SQLiteParameter[] pars = new SQLiteParameter[]{new SQLiteParameter("@TemplateId" ,DbType.String)};				int index = 0;
 				pars[index++].Value = TemplateId;				try
 				{
-					return db.ExecuteNonQuery(System.Data.CommandType.Text, strSql, pars)>0;
+					return db.ExecuteScalar(System.Data.CommandType.Text, strSql, pars) != null;
 				}
 				catch (Exception ex)
 				{
