@@ -8,7 +8,7 @@ namespace SolbeRix.Library.Entity
     /// Account entity Class.
     /// </summary>
     [Serializable]
-    public class AccountEntity : ICloneable
+    public class AccountEntity : ICloneable, INotifyPropertyChanged
     {
         /// <summary>
         /// Shared sentinel used by IsNullOrEmpty. Its properties can still be set, so a write to it
@@ -308,6 +308,7 @@ namespace SolbeRix.Library.Entity
         /// Raised by the property setters. IsDefaultString and DisplayText are computed and never
         /// raise it, so a bound view sees them change only through DisplayName or IsDefault.
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
@@ -404,6 +405,12 @@ namespace SolbeRix.Library.Entity
             // that one instance, so entries added through either show in both.
             account.UID = this.UID;
             account.Username = this.Username;
+            account.IsMyServerAuthentication = this.IsMyServerAuthentication;
+            account.IsAutoAccept = this.IsAutoAccept;
+            account.IntervalTime = this.IntervalTime;
+            account.EmailType = this.EmailType;
+            account.Deadline = this.Deadline;
+            account.IsSetDeadLine = this.IsSetDeadLine;
             return account;
         }
 
