@@ -9,13 +9,14 @@ namespace SolbeRix.Library.Entity
     /// 安排面试 资源
     /// </summary>
     [Serializable]
-    public class InterviewEntity
+    public class InterviewEntity : INotifyPropertyChanged
     {
 
         #region INotifyPropertyChanged   接口的实现
         /// <summary>
         /// 属性改变
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         #endregion
 
