@@ -10,7 +10,7 @@ namespace SolbeRix.Library.Entity
     /// JobFolder 职位文件夹 资源
     /// </summary>
     [Serializable]
-    public class JobFolderEntity
+    public class JobFolderEntity : INotifyPropertyChanged
     {
         /// <summary>
         /// Auto-property with no change notification. It is null until assigned, and neither
@@ -22,6 +22,7 @@ namespace SolbeRix.Library.Entity
         /// <summary>
         /// 属性改变
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         #endregion
 
