@@ -7,7 +7,7 @@ namespace SolbeRix.Library.Entity
 	/// 实体类:MailRuleEntity(属性说明自动提取数据库字段的描述信息)
 	/// </summary>
 	[Serializable]
-    public class MailRuleEntity
+    public class MailRuleEntity : INotifyPropertyChanged
     {
         public MailRuleEntity()
         { }
@@ -81,6 +81,7 @@ namespace SolbeRix.Library.Entity
         {
             return e == null || e == Empty;
         }
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
