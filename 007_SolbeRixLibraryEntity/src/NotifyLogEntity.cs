@@ -10,13 +10,14 @@ namespace SolbeRix.Library.Entity
     /// NotifyLog 通知日志表 资源
     /// </summary>
     [Serializable]
-    public class NotifyLogEntity
+    public class NotifyLogEntity : INotifyPropertyChanged
     {
 
         #region INotifyPropertyChanged   接口的实现
         /// <summary>
         /// 属性改变
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         #endregion
 
