@@ -7,7 +7,7 @@ namespace SolbeRix.Library.Entity
 	/// 实体类:PhaseEntity(属性说明自动提取数据库字段的描述信息)
 	/// </summary>
 	[Serializable]
-    public class PhaseEntity
+    public class PhaseEntity : INotifyPropertyChanged
     {
         /// <summary>
         /// Built from the application base directory, which normally ends in a separator. A base of
@@ -115,6 +115,7 @@ namespace SolbeRix.Library.Entity
 		{
 			return e == null || e == Empty;
 		}
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		protected void FirePropertyChanged(string propertyName)
