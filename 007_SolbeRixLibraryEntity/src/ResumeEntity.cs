@@ -11,7 +11,7 @@ namespace SolbeRix.Library.Entity
     /// 简历 资源
     /// </summary>
     [Serializable]
-    public class ResumeEntity : ICloneable
+    public class ResumeEntity : ICloneable, INotifyPropertyChanged
     {
 
         /// <summary>
@@ -76,6 +76,7 @@ namespace SolbeRix.Library.Entity
         /// <summary>
         /// 属性改变
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         #endregion
 
