@@ -60,6 +60,7 @@ namespace SolbeRix.Library.Entity
             return ((e == null) || (e == Empty));
         }
         #region IChangeTracking Members
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void FirePropertyChanged(string propertyName)
