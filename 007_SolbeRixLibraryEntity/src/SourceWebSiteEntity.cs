@@ -10,13 +10,14 @@ namespace SolbeRix.Library.Entity
     /// SourceWebSite 简历来源 资源
     /// </summary>
     [Serializable]
-    public class SourceWebSiteEntity
+    public class SourceWebSiteEntity : INotifyPropertyChanged
     {
 
         #region INotifyPropertyChanged   接口的实现
         /// <summary>
         /// 属性改变
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         #endregion
 
