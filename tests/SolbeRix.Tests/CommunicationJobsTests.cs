@@ -186,6 +186,28 @@ namespace SolbeRix.Tests
             Ui.Run(window.Close, form => form.Close());
         }
 
+        [Fact]
+        public void AnEmptyPortIsRefusedWithAMessageByBothAccountEditors()
+        {
+            AccountEntity account = new AccountEntity { DisplayName = User, Username = "hr", Password = "secret", POP3Port = 110, SMTPPort = 25 };
+            foreach (Form editor in new Form[] { new FrmAccountAdvancedConfig(account), new FrmInAccountUpdate(account) })
+            {
+                List<Form> opened = Ui.Run(() =>
+                {
+                    editor.Show();
+                    Set(editor, editor is FrmInAccountUpdate ? "tbAcceptPort" : "tbSendPort", "");
+                    Click(editor, "simpleButton1");
+                }, form =>
+                {
+                    if (IsMessageBox(form))
+                        form.DialogResult = DialogResult.OK;
+                });
+                Assert.Contains(opened, IsMessageBox);
+                Assert.Equal(new[] { 110, 25 }, new[] { account.POP3Port, account.SMTPPort });
+                editor.Close();
+            }
+        }
+
         /// <summary>Answers Mono's save dialog with the given file: types its name and clicks Save.</summary>
         static void SaveAs(Form form, string file)
         {
@@ -355,6 +377,18 @@ namespace SolbeRix.Tests
             using (System.Net.WebClient client = new System.Net.WebClient())
             {
                 client.UploadString(new Uri(new SolbeRix.Helper.WebReference.UserSev().Url).GetLeftPart(UriPartial.Authority) + pathAndQuery, "");
+            }
+        }
+
+        [Fact]
+        public void AnSmsTemplateOverTheLimitLosesItsLastTypedCharactersAndKeepsItsPlaceholder()
+        {
+            using (FrmMesTmp editor = new FrmMesTmp())
+            {
+                Control text = Ui.Field<Control>(editor, "ctlTmpText");
+                text.Text = new string('好', 360) + LumisoftHelper.StrFromName;
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(text, new object[] { new KeyEventArgs(Keys.A) });
+                Assert.Equal(new string('好', 350) + LumisoftHelper.StrFromName, text.Text);
             }
         }
 
