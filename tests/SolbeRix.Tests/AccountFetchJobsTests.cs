@@ -14,7 +14,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>Issue 13: adding and switching on mail accounts, the job folder of a fetched résumé, the shipped mail template.</summary>
+    /// <summary>Adding and switching on mail accounts, the job folder of a fetched résumé, the shipped mail template.</summary>
     [Collection("WinForms")]
     public class AccountFetchJobsTests
     {

@@ -15,7 +15,7 @@ using Xunit;
 namespace SolbeRix.Tests
 {
     /// <summary>
-    /// Issue 10 jobs 1-4 from the main window: mail accounts, interviews, mail notices and SMS notices,
+    /// From the main window: mail accounts, interviews, mail notices and SMS notices,
     /// against the local mail servers (hr@localhost / secret) and the web-service stand-in.
     /// </summary>
     [Collection("WinForms")]

@@ -13,7 +13,7 @@ using Xunit;
 namespace SolbeRix.Tests
 {
     /// <summary>
-    /// Issues 14 and 20 from the main window: the interview list's ticks and toolbar, the interview record,
+    /// From the main window: the interview list's ticks and toolbar, the interview record,
     /// the calendar's text, view chooser, double click and toolbar, the arrangement window's place, and 打印报表.
     /// </summary>
     [Collection("WinForms")]

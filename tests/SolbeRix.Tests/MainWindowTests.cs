@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>The program's main window (issue 8): start on a data file, save on close, and the windows its commands open.</summary>
+    /// <summary>The program's main window: start on a data file, save on close, and the windows its commands open.</summary>
     [Collection("WinForms")]
     public class MainWindowTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>The interview windows the main window opens (issue 8): arranging and listing interviews.</summary>
+    /// <summary>The interview windows the main window opens: arranging and listing interviews.</summary>
     public class MissingClassesTests
     {
         /// <summary>An IScheduler over a storage of its own that records the arrangements.</summary>

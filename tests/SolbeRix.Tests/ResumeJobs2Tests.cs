@@ -16,7 +16,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>Issue 9, jobs 6-10: delete, preview, export, print, autosave and the data upgrade, from the main window.</summary>
+    /// <summary>Delete, preview, export, print, autosave and the data upgrade, from the main window.</summary>
     [Collection("WinForms")]
     public class ResumeJobs2Tests
     {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>The résumé jobs of the main window (issue 9, jobs 1-5), each started from its bar item.</summary>
+    /// <summary>The résumé jobs of the main window, each started from its bar item.</summary>
     [Collection("WinForms")]
     public class ResumeJobsTests
     {

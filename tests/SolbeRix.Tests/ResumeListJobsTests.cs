@@ -12,7 +12,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>Issue 15: the bin, the tab menu, the bin's layout, the grid's editor and the export picker, from the main window.</summary>
+    /// <summary>The bin, the tab menu, the bin's layout, the grid's editor and the export picker, from the main window.</summary>
     [Collection("WinForms")]
     public class ResumeListJobsTests
     {

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>The main window's report, account, update, about and help jobs (issue 10, jobs 5 to 8).</summary>
+    /// <summary>The main window's report, account, update, about and help jobs.</summary>
     [Collection("WinForms")]
     public class ServiceJobsTests
     {

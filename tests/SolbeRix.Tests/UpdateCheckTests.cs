@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>帮助 ▸ 检查新版本 after the start's own check, and when the version file can't be read (issue 16, item 1); accepting a downloaded update (issue 21).</summary>
+    /// <summary>帮助 ▸ 检查新版本 after the start's own check, and when the version file can't be read; accepting a downloaded update.</summary>
     [Collection("WinForms")]
     public class UpdateCheckTests
     {
