@@ -784,20 +784,20 @@ namespace SolbeRix
             switch (eventType)
             {
                 case EventType.面试日程:
-                    if (g != null)
-                        g(this, EventArgs.Empty);
+                    if (On面试日程 != null)
+                        On面试日程(this, EventArgs.Empty);
                     break;
                 case EventType.个性化设置:
-                    if (j != null)
-                        j(this, EventArgs.Empty);
+                    if (On个性化设置 != null)
+                        On个性化设置(this, EventArgs.Empty);
                     break;
                 case EventType.关于:
-                    if (k != null)
-                        k(this, EventArgs.Empty);
+                    if (On关于 != null)
+                        On关于(this, EventArgs.Empty);
                     break;
                 case EventType.设置:
-                    if (l != null)
-                        l(this, EventArgs.Empty);
+                    if (On设置 != null)
+                        On设置(this, EventArgs.Empty);
                     break;
                 case EventType.打开日程表:
                     // For 打开日程表 the group-change handler is run explicitly with the schedule group
@@ -806,8 +806,8 @@ namespace SolbeRix
                     navBarControl_简历管理.ActiveGroup = navBarGroup_日程;
                     break;
                 case EventType.打开日程表_通过导出面试安排表:
-                    if (m != null)
-                        m(this, EventArgs.Empty);
+                    if (On打开日程表_通过导出面试安排表 != null)
+                        On打开日程表_通过导出面试安排表(this, EventArgs.Empty);
                     break;
             }
         }

@@ -20,7 +20,7 @@ namespace SolbeRix
         /// <summary>
         /// FireEvent 发出的事件
         /// </summary>
-        public event EventHandler g, j, k, l, m;
+        public event EventHandler On面试日程, On个性化设置, On关于, On设置, On打开日程表_通过导出面试安排表;
 
         #region IFrm 成员
 
