@@ -213,7 +213,7 @@ namespace SolbeRix
                 // one each. This relies on the typed text not already holding Φ or Ω, since those
                 // would be turned into placeholders on the way back.
                 string str = this.ctlTmpText.Text.Replace(LumisoftHelper.StrJobName, "Φ").Replace(LumisoftHelper.StrFromName, "Ω");
-                int num2 = 0;
+                int counted = 0;
                 string kept = "";
                 for (int i = 0; i < str.Length; i++)
                 {
@@ -222,9 +222,9 @@ namespace SolbeRix
                     {
                         kept += ch;
                     }
-                    else if (num2 < 350)
+                    else if (counted < 350)
                     {
-                        num2++;
+                        counted++;
                         kept += ch;
                     }
                 }
