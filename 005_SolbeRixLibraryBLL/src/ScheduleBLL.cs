@@ -112,15 +112,15 @@ namespace SolbeRix.Library.BLL
         /// <summary>
         /// 判断表BR_Phase是否存在指定主键的记录
         /// </summary>
-        /// <param name="PhaseId">主键</param>
+        /// <param name="ScheduleId">主键</param>
         /// <returns></returns>
-        public bool Exists(string PhaseId)
+        public bool Exists(string ScheduleId)
         {
             // The string key goes to ScheduleDAL.Exists untouched. A null or empty key is not
             // caught here.
             try
             {
-                return db.Exists(PhaseId);
+                return db.Exists(ScheduleId);
             }
             catch (Exception ex)
             {

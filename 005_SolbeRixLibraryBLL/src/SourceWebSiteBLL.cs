@@ -110,14 +110,14 @@ namespace SolbeRix.Library.BLL
         /// <summary>
         /// 判断表BR_Phase是否存在指定主键的记录
         /// </summary>
-        /// <param name="PhaseId">主键</param>
+        /// <param name="SourceWebId">主键</param>
         /// <returns></returns>
-        public bool Exists(string PhaseId)
+        public bool Exists(string SourceWebId)
         {
             // The key string is forwarded without checks to SourceWebSiteDAL.Exists.
             try
             {
-                return db.Exists(PhaseId);
+                return db.Exists(SourceWebId);
             }
             catch (Exception ex)
             {
