@@ -4,8 +4,8 @@
 # Without a display it runs in Xvfb (xvfb-run).
 set -euo pipefail
 cd "$(dirname "$0")/.."
-exe=003_SolbeRix/bin/Debug/net48/SolbeRix.exe
-[ -f "$exe" ] || dotnet build 003_SolbeRix/SolbeRix.csproj
+exe=SolbeRix/bin/Debug/net48/SolbeRix.exe
+[ -f "$exe" ] || dotnet build SolbeRix/SolbeRix.csproj
 bash scripts/web-standin.sh start
 bash scripts/mail-servers.sh start
 export MONO_IOMAP=all
