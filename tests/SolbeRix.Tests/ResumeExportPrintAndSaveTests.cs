@@ -18,7 +18,7 @@ namespace SolbeRix.Tests
 {
     /// <summary>Delete, preview, export, print, autosave and the data upgrade, from the main window.</summary>
     [Collection("WinForms")]
-    public class ResumeJobs2Tests
+    public class ResumeExportPrintAndSaveTests
     {
         private static readonly string Messages = AppDomain.CurrentDomain.BaseDirectory + "db\\original_message\\";
 
