@@ -223,7 +223,7 @@ namespace SolbeRix
             {
                 // A duplicate counts only for EmailType 1 entries, and only when the address
                 // differs from the one loaded.
-                if ((item.EmailType == 1
+                if ((item.EmailType == (int)AccountType.SendEmail
                     && _AccountName != this.tbEmailInfo_wpServer.Text)
                     && this.tbEmailInfo_wpServer.Text == item.DisplayName)
                 {

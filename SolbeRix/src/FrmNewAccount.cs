@@ -179,7 +179,7 @@ namespace SolbeRix
             foreach (AccountEntity account in CommUtil.Data.AccountCollection)
             {
                 // Matching is on the exact text typed, with no trimming or case folding.
-                if (account.DisplayName == tbMailAddress.Text && account.EmailType ==0)
+                if (account.DisplayName == tbMailAddress.Text && account.EmailType == (int)AccountType.Email)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("该邮箱已存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return true;
@@ -280,7 +280,7 @@ namespace SolbeRix
                 AccountInstance.Deadline = cmbDate.Text;
                 // Type 0 marks a collecting mailbox, and ExistEmail only compares against accounts
                 // of this type.
-                AccountInstance.EmailType = 0;
+                AccountInstance.EmailType = (int)AccountType.Email;
                 // DisplayName is set again because AutoConfig may have replaced the instance with
                 // a template clone after it was first set.
                 AccountInstance.DisplayName = tbMailAddress.Text;

@@ -242,7 +242,7 @@ namespace SolbeRix
 			bool result;
 			foreach (AccountEntity accountEntity in CommUtil.Data.AccountCollection)
 			{
-				if (accountEntity.DisplayName == this.tbMailAddress.Text && accountEntity.EmailType == 1)
+				if (accountEntity.DisplayName == this.tbMailAddress.Text && accountEntity.EmailType == (int)AccountType.SendEmail)
 				{
 					XtraMessageBox.Show("该邮箱已存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					result = true;
@@ -321,13 +321,13 @@ namespace SolbeRix
 				}
 				this.AccountInstance.Username = this.tbUserName.Text.Trim();
 				this.AccountInstance.Password = this.tbPassword.Text.Trim();
-				this.AccountInstance.EmailType = 1;
+				this.AccountInstance.EmailType = (int)AccountType.SendEmail;
 				this.AccountInstance.IsDefault = true;
 				// The new account becomes default only if no other sending account (EmailType 1)
 				// is already default.
 				foreach (AccountEntity current in CommUtil.Data.AccountCollection)
 				{
-					if (current.IsDefault && current.DisplayName != this.AccountInstance.DisplayName && current.EmailType == 1)
+					if (current.IsDefault && current.DisplayName != this.AccountInstance.DisplayName && current.EmailType == (int)AccountType.SendEmail)
 					{
 						this.AccountInstance.IsDefault = false;
 						break;

@@ -642,7 +642,7 @@ namespace SolbeRix
             {
                 // Only an account with EmailType 0 allows fetching. Without one, the first-run
                 // setup is shown.
-                if (account.EmailType == 0)
+                if (account.EmailType == (int)AccountType.Email)
                 {
                     isCanUpdate = true;
                     break;

@@ -258,7 +258,7 @@ namespace SolbeRix
             // Sending is allowed only when some account has EmailType 1.
             foreach (AccountEntity entity in CommUtil.Data.AccountCollection)
             {
-                if (entity.EmailType == 1)
+                if (entity.EmailType == (int)AccountType.SendEmail)
                     return true;
             }
             string message = string.Format("您还没有设置发信邮箱{0}设置邮箱后,您就可以将简历，面试安排等发送给对方{0}是否现在设置邮箱?", Environment.NewLine);
