@@ -11,6 +11,7 @@ using Xunit;
 namespace SolbeRix.Tests
 {
     /// <summary>The interview windows the main window opens: arranging and listing interviews.</summary>
+    [Collection("WinForms")]
     public class MissingClassesTests
     {
         /// <summary>An IScheduler over a storage of its own that records the arrangements.</summary>

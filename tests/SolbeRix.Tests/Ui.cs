@@ -8,7 +8,7 @@ using Xunit;
 
 namespace SolbeRix.Tests
 {
-    /// <summary>Tests that open windows run one at a time.</summary>
+    /// <summary>Tests that open windows or use the program's shared data run one at a time.</summary>
     [CollectionDefinition("WinForms")]
     public class WinFormsCollection
     {
