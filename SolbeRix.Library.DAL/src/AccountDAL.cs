@@ -378,7 +378,7 @@ namespace SolbeRix.Library.DAL
 		{
 			// Each filter compares a column with IFNULL(NULLIF(@x,''),[x]); a NULL or empty
 			// parameter turns into column = column, which matches every row where that column is
-			// not NULL.
+			// not NULL. A NULL @LastReceivedTime also matches rows that were never received.
 			var sql = @"
 	SELECT
 		[AccountId],		
@@ -410,7 +410,7 @@ namespace SolbeRix.Library.DAL
 		AND	[IsPOP3UsingSSL] = IFNULL(NULLIF(@IsPOP3UsingSSL,''),[IsPOP3UsingSSL])
 		AND	[Username] = IFNULL(NULLIF(@Username,''),[Username])
 		AND	[Password] = IFNULL(NULLIF(@Password,''),[Password])
-		AND	[LastReceivedTime] = IFNULL(NULLIF(@LastReceivedTime,''),[LastReceivedTime])
+		AND (@LastReceivedTime IS NULL OR [LastReceivedTime] = @LastReceivedTime)
 		AND	[IsEnable] = IFNULL(NULLIF(@IsEnable,''),[IsEnable])
 		AND	[IsDefault] = IFNULL(NULLIF(@IsDefault,''),[IsDefault])
 		AND	[IsMarkDelete] = IFNULL(NULLIF(@IsMarkDelete,''),[IsMarkDelete])

@@ -104,9 +104,8 @@ namespace SolbeRix.Library.DAL
 
 		public SolbeRix.Library.Entity.PhaseCollection Select(SolbeRix.Library.Entity.PhaseEntity e)
 		{
-            // Every filter that gets NULL or '' matches its own column, so a blank field does not
-            // narrow the result. A row whose column is NULL never matches, since NULL = NULL is
-            // not true.
+            // A Name, Content or Date that is NULL or '' does not narrow the result, so rows whose
+            // column is NULL are returned too.
             string sql = @"
 	SELECT
 		[PhaseID],		
@@ -117,9 +116,9 @@ namespace SolbeRix.Library.DAL
 	FROM Phase
 	WHERE 1 = 1 
 		AND	[IsSystemItem] = IFNULL(NULLIF(@IsSystemItem,''),[IsSystemItem])
-		AND	[Name] = IFNULL(NULLIF(@Name,''),[Name])
-		AND	[Content] = IFNULL(NULLIF(@Content,''),[Content])
-		AND	[Date] = IFNULL(NULLIF(@Date,''),[Date])
+		AND (IFNULL(@Name,'') = '' OR [Name] = @Name)
+		AND (IFNULL(@Content,'') = '' OR [Content] = @Content)
+		AND (@Date IS NULL OR [Date] = @Date)
 ";
 			SQLiteParameter[] param = new []{
  new SQLiteParameter("@PhaseID",DbType.Int32),new SQLiteParameter("@IsSystemItem",DbType.Boolean),new SQLiteParameter("@Name",DbType.String),new SQLiteParameter("@Content",DbType.String),new SQLiteParameter("@Date",DbType.DateTime)
@@ -153,8 +152,7 @@ namespace SolbeRix.Library.DAL
 
 			try
 			{
-				// Returns true only if the reported row count is above zero.
-				return db.ExecuteNonQuery(CommandType.Text, sql, param) > 0;
+				return db.ExecuteScalar(CommandType.Text, sql, param) != null;
 			}
 			catch (Exception ex)
 			{

@@ -86,7 +86,8 @@ namespace SolbeRix.Library.DAL
 				new SQLiteParameter("@LinkName", DbType.String),
 				new SQLiteParameter("@IsAccept", DbType.Boolean),
 				new SQLiteParameter("@SmsId", DbType.String),
-				new SQLiteParameter("@SmsPassword", DbType.String)
+				new SQLiteParameter("@SmsPassword", DbType.String),
+				new SQLiteParameter("@ActionId", DbType.Int32)
 			};
 
 			int count = 0;
@@ -95,6 +96,7 @@ namespace SolbeRix.Library.DAL
 			prams[count++].Value = e.IsAccept;
 			prams[count++].Value = e.SmsId;
 			prams[count++].Value = e.SmsPassword;
+			prams[count++].Value = e.ActionId;
 			
 			try 
 			{
@@ -115,7 +117,8 @@ namespace SolbeRix.Library.DAL
                 new SQLiteParameter("@LinkName", DbType.String),
                 new SQLiteParameter("@IsAccept", DbType.Boolean),
                 new SQLiteParameter("@SmsId", DbType.String),
-                new SQLiteParameter("@SmsPassword", DbType.String)
+                new SQLiteParameter("@SmsPassword", DbType.String),
+                new SQLiteParameter("@ActionId", DbType.Int32)
             };
 
             int count = 0;
@@ -124,6 +127,7 @@ namespace SolbeRix.Library.DAL
             prams[count++].Value = e.IsAccept;
             prams[count++].Value = e.SmsId;
             prams[count++].Value = e.SmsPassword;
+            prams[count++].Value = e.ActionId;
 			
 			try 
 			{
@@ -146,7 +150,8 @@ namespace SolbeRix.Library.DAL
 		[LinkName],		
 		[IsAccept],		
 		[SmsId],		
-		[SmsPassword]		
+		[SmsPassword],		
+		[ActionId]
 	FROM SysSettings";
 			
 			SQLiteParameter[] prams = new SQLiteParameter[] {
@@ -226,6 +231,8 @@ namespace SolbeRix.Library.DAL
 						e.SmsId = reader.GetString(n);
 					if (!reader.IsDBNull(++n))
 						e.SmsPassword = reader.GetString(n);
+					if (!reader.IsDBNull(++n))
+						e.ActionId = reader.GetInt32(n);
 					
 					collection.Add(e);  
 				}

@@ -30,6 +30,7 @@ namespace SolbeRix.Library.Entity
         private bool _IsAccept;
         private string _SmsId;
         private string _SmsPassword;
+        private int _ActionId;
         /// <summary>
         /// 公司名称
         /// </summary>
@@ -76,6 +77,15 @@ namespace SolbeRix.Library.Entity
         {
             set { _SmsPassword = value; FirePropertyChanged("SmsPassword"); }
             get { return _SmsPassword; }
+        }
+        /// <summary>
+        /// 设置id
+        /// </summary>
+        [Description("设置id")]
+        public int ActionId
+        {
+            set { _ActionId = value; FirePropertyChanged("ActionId"); }
+            get { return _ActionId; }
         }
         #endregion Model
 

@@ -174,6 +174,7 @@ CREATE TABLE Statistic (
     CreateTime      DATETIME
 );
 CREATE TABLE SysSettings (
+    ActionId    INTEGER PRIMARY KEY AUTOINCREMENT,
     CorpName    TEXT,
     LinkName    TEXT,
     IsAccept    BOOLEAN,

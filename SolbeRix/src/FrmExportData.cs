@@ -75,15 +75,15 @@ namespace SolbeRix
                     IExportProvider provider = new ExportXlsProvider(filename);
                     //导出数据
                     ExportTo(provider);
+                    //弹出导出完成提示窗口
+                    this.FrmParent.MessageBoxShow("您想打开这个文件吗?", "已导入至...", filename, SolbeRix.Helper.MessageType.询问信息);
                 }
                 catch (Exception exc)
                 {
-                    // A failed export is only logged. The prompt offering to open the file still
-                    // appears.
+                    // A failed export is reported instead of the prompt to open the file.
                     Log.Error(exc);
+                    this.FrmParent.MessageBoxShow("抱歉，导出数据失败,建议先关闭同命文件?", "错误", null, SolbeRix.Helper.MessageType.提示);
                 }
-                //弹出导出完成提示窗口
-                this.FrmParent.MessageBoxShow("您想打开这个文件吗?", "已导入至...", filename, SolbeRix.Helper.MessageType.询问信息);
             }
 
             if (this.IsCancel)

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using SolbeRix.Library.BLL;
+using SolbeRix.Library.DAL;
 using SolbeRix.Library.Entity;
 using SolbeRix.Library.SerializeHelper;
 using SolbeRix.Utility;
@@ -70,6 +72,27 @@ namespace SolbeRix.Tests
         {
             // the phases live in the data file, so the rename matches no row but must not fail
             Assert.False(PhaseBLL.Singleton.Update(new PhaseEntity(null, 999999, false, "复试", "", DateTime.Now)));
+        }
+
+        [Fact]
+        public void RowsWithEmptyColumnsAreFoundAndSettingsAreChangedByTheirId()
+        {
+            string name = Guid.NewGuid().ToString("N");
+            int phaseId = PhaseBLL.Singleton.Insert(new PhaseEntity { Name = name, Date = DateTime.MinValue });
+            Assert.True(PhaseBLL.Singleton.Exists(phaseId.ToString()));
+            Assert.Equal(1, PhaseBLL.Singleton.Select(new PhaseEntity { Name = name, Date = DateTime.MinValue }).Count);
+
+            AccountEntity account = new AccountEntity(0, 0, true, name, "smtp.test", 25, false, "pop.test", 110, false, "hr", "pw", DateTime.MinValue, true, false, false, false, false, 3);
+            // AccountBLL leaves the accounts to the data file; the table is reached through its DAL
+            AccountDAL.Singleton.Insert(account);
+            Assert.Equal(1, AccountDAL.Singleton.Select(account).Count);
+
+            int id = SysSettingsBLL.Singleton.Insert(new SysSettingsEntity(name, "王经理", true, "", ""));
+            Assert.True(SysSettingsBLL.Singleton.Update(new SysSettingsEntity(null, "李经理", true, "", "") { ActionId = id }));
+            SysSettingsEntity saved = SysSettingsBLL.Singleton.Select(SysSettingsEntity.Empty).Cast<SysSettingsEntity>().Single(s => s.ActionId == id);
+            Assert.Equal(new[] { name, "李经理" }, new[] { saved.CorpName, saved.LinkName });
+            Assert.True(SysSettingsBLL.Singleton.Delete(saved));
+            Assert.False(SysSettingsBLL.Singleton.Exists(id.ToString()));
         }
 
         [Fact]

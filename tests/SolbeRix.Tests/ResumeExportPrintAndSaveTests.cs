@@ -189,6 +189,15 @@ namespace SolbeRix.Tests
                     Assert.Contains("郑一", cells);
                     Assert.Contains("王二", cells);
                 }
+
+                // a file held open by another program is reported, not offered for opening
+                List<string> titles = new List<string>();
+                using (File.Open(xls, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Ui.Click(window, "barButtonItem_导出数据", form => { if (!Pick(form, xls)) { titles.Add(form.Text); Answer(form.Text == "已导入至..." ? DialogResult.No : DialogResult.Yes)(form); } });
+                }
+                Assert.Contains("错误", titles);
+                Assert.DoesNotContain("已导入至...", titles);
             }
             finally
             {
