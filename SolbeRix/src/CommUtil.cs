@@ -1592,13 +1592,13 @@ namespace SolbeRix
 
         public static VersionEntity LocalVersion { get; set; }
 
-        public static void CheckUpdateAsynchronous()
+        public static void CheckUpdateAsynchronous(Form main)
         {
             CheckUpdateHandler handler = new CheckUpdateHandler(CheckUpdate);
-            handler.BeginInvoke(new AsyncCallback(CheckupdateCallback), handler);
+            handler.BeginInvoke(delegate(IAsyncResult ar) { CheckupdateCallback(ar, main); }, handler);
         }
 
-        private static void CheckupdateCallback(IAsyncResult ar)
+        private static void CheckupdateCallback(IAsyncResult ar, Form main)
         {
             if (ar == null)
             {
@@ -1617,18 +1617,18 @@ namespace SolbeRix
                 bool reVal = result.EndInvoke(ar);
                 if (reVal)
                 {
-                    FrmAutomaticUpdate frm = new FrmAutomaticUpdate();
-                    frm.StartPosition = FormStartPosition.CenterParent;
-                    if (frm.ShowDialog() == DialogResult.OK)
+                    // shown on the main window's thread: a window of this thread-pool thread drew
+                    // beside the main window's under Mono, which corrupted libgdiplus' memory
+                    main.BeginInvoke(new MethodInvoker(delegate
                     {
-                        // the update was accepted: the program closes as 退出 does, on its own thread
-                        Form main = Application.OpenForms["MelsatixMail"];
-                        main.BeginInvoke(new MethodInvoker(main.Close));
-                    }
-                    // ShowDialog leaves its WindowsFormsSynchronizationContext on this thread-pool
-                    // thread under Mono; web requests whose continuations later run here would post
-                    // them to it and hang until their timeout.
-                    System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                        FrmAutomaticUpdate frm = new FrmAutomaticUpdate();
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        if (frm.ShowDialog() == DialogResult.OK)
+                        {
+                            // the update was accepted: the program closes as 退出 does
+                            main.Close();
+                        }
+                    }));
                 }
             }
             catch (Exception ex)

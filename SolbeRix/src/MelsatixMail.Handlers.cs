@@ -439,7 +439,7 @@ namespace SolbeRix
             oTimer.Tick += new EventHandler(oTimer_Tick);
             oTimer.Enabled = true;//启用计时器
             //检查软件更新
-            CommUtil.CheckUpdateAsynchronous();
+            CommUtil.CheckUpdateAsynchronous(this);
             base.OnLoad(e);
 
             // ImageIndex 12 is shown for horizontal mode and 10 otherwise. The view-switch handler

@@ -14,10 +14,9 @@ namespace SolbeRix.Tests
     public class UpdateCheckTests
     {
         [Fact]
-        public void TheStartsUpdateWindowLeavesNoWindowContextOnThePoolThreadThatShowedIt()
+        public void TheStartsUpdateWindowIsShownOnTheMainWindowsThread()
         {
-            // a window context left on a pool thread took the continuations of later web requests
-            // that ran there, and 检查新版本 waited for its 100 s timeout
+            // shown on a pool thread, it drew beside the main window and corrupted libgdiplus' memory
             string newer = Path.GetTempFileName(), versionXml = CommUtil.RemoteVersionXML;
             File.WriteAllText(newer, "<update><version>1.10.0.0</version><info>新版本说明</info></update>");
             CommUtil.RemoteVersionXML = newer;
@@ -39,25 +38,7 @@ namespace SolbeRix.Tests
                 CommUtil.RemoteVersionXML = versionXml;
                 File.Delete(newer);
             }
-            Assert.NotNull(shownOn);
-            Ui.Pump(300);
-            bool found = false;
-            SynchronizationContext left = null;
-            for (int i = 0; i < 40; i++)
-            {
-                ThreadPool.QueueUserWorkItem(_ =>
-                {
-                    if (Thread.CurrentThread == shownOn)
-                    {
-                        left = SynchronizationContext.Current;
-                        found = true;
-                    }
-                    Thread.Sleep(50);
-                });
-            }
-            Ui.Pump(1500);
-            Assert.True(found);
-            Assert.Null(left);
+            Assert.Same(Thread.CurrentThread, shownOn);
             Ui.Run(window.Close, form => form.Close());
         }
 
@@ -86,14 +67,14 @@ namespace SolbeRix.Tests
         }
 
         [Theory]
-        [InlineData(true)]  // the update window of the start's check, on a pool thread
+        [InlineData(true)]  // the update window of the start's check
         [InlineData(false)] // 帮助 ▸ 检查新版本
         public void AcceptingTheDownloadedUpdateClosesTheProgramAsQuitDoes(bool atStart)
         {
             string newer = Path.GetTempFileName(), versionXml = CommUtil.RemoteVersionXML, updateExe = CommUtil.RemoteUpdateExe;
             File.WriteAllText(newer, "<update><version>1.10.0.0</version><info>新版本说明</info></update>");
             // the "updater" is a library: mono starts it and it ends at once, having no entry point
-            CommUtil.RemoteUpdateExe = typeof(VersionEntity).Assembly.Location;
+            CommUtil.RemoteUpdateExe = typeof(SolbeRix.Helper.WebDownload).Assembly.Location;
             MelsatixMail window = null;
             // the program on a thread of its own, its main window's message loop run as Program does
             Thread program = new Thread(() =>
